@@ -1,0 +1,876 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data;
+using CommonTools;
+using System.Drawing.Text;
+using System.Windows.Forms;
+using System.IO;
+using System.Drawing.Imaging;
+using System.Timers;
+using Result = Microsoft.DirectX.Direct3D.ResultCode;
+using IMG;
+using TXD;
+using Microsoft.DirectX;
+using Microsoft.DirectX.Direct3D;
+
+namespace G_IMG
+{
+    public partial class frmMain : Form
+    {
+        private void lowercaseNames()
+        {
+            if (imgArchives.Length == 0)
+            {
+                SBMain.Text = language.getValue("0072");
+                return;
+            }
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                SBMain.Text = language.getValue("0118");
+                return;
+            }
+
+            string[] parts;
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                // Only the text before the first '.' is lowercased. "Car.TXD" becomes "car.TXD",
+                // and "A.B.C" becomes "a.B.C". A name with no dot is lowercased whole.
+                parts = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name.Split('.');
+                parts[0] = parts[0].ToLower();
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name = string.Join(".", parts);
+            }
+
+            // The directory is written back to the archive right away, so the new names are kept
+            // without a rebuild.
+            imgArchives[archivesTabControl.SelectedIndex].IMGArchive.saveDIR();
+            repainSelectedItems();
+            SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0079");
+        }
+        private void lowercaseAll()
+        {
+            if (imgArchives.Length == 0)
+            {
+                SBMain.Text = language.getValue("0072");
+                return;
+            }
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                SBMain.Text = language.getValue("0118");
+                return;
+            }
+
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                // Unlike lowercaseNames, the whole name is lowercased, extension included.
+                // "Car.TXD" becomes "car.txd".
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name.ToLower();
+            }
+
+            imgArchives[archivesTabControl.SelectedIndex].IMGArchive.saveDIR();
+            repainSelectedItems();
+            SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0079");
+        }
+        public void extractFiles()
+        {
+            if (imgArchives.Length == 0)
+            {
+                SBMain.Text = language.getValue("0072");
+                return;
+            }
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                SBMain.Text = language.getValue("0118");
+                return;
+            }
+
+            // One entry asks for a file name. Several ask for a folder, and each entry keeps its
+            // own name there.
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count > 1)
+            {
+                extractMultiple();
+            }
+            else
+            {
+                extractSingle();
+            }
+        }
+        private void extractMultiple()
+        {
+            // The dialog opens at the folder used for the last extraction, and the chosen folder
+            // is stored again after extraction.
+            folderBrowserDialog1.SelectedPath = settings.getValue("lastExtractPath");
+            DialogResult result = folderBrowserDialog1.ShowDialog();
+            if (result != DialogResult.Cancel)
+            {
+                SBMain.Visible = false;
+                SBProgress.Visible = true;
+                SBProgress.Maximum = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count;
+
+                for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+                {
+                    SBProgress.Value = rloop;
+
+                    string targetPath = entryPath(folderBrowserDialog1.SelectedPath, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name);
+                    if (targetPath == null) { continue; }
+
+                    if (pureExtract && imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".txd"))
+                    {
+                        imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractPureFile(targetPath, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index);
+                    }
+                    else
+                    {
+                        imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(targetPath, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index);
+                    }
+                }
+
+                settings.setValue("lastExtractPath", folderBrowserDialog1.SelectedPath);
+                SBProgress.Visible = false;
+                SBMain.Visible = true;
+                SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0065");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0081");
+            }
+        }
+        private void extractSingle()
+        {
+            string saveName = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Index].Name;
+
+            saveFileDialog1.FileName = saveName;
+            saveFileDialog1.InitialDirectory = settings.getValue("lastExtractPath");
+            DialogResult result = saveFileDialog1.ShowDialog();            
+            if (result != DialogResult.Cancel)
+            {
+                if (pureExtract && imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".txd"))
+                {
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractPureFile(saveFileDialog1.FileName, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Index);
+                }
+                else
+                {
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(saveFileDialog1.FileName, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Index);
+                }
+                // Only the folder is kept, with its trailing backslash. "C:\out\car.dff" is stored
+                // as "C:\out\".
+                settings.setValue("lastExtractPath", saveFileDialog1.FileName.Replace(commonTools.getLastSection(saveFileDialog1.FileName, '\\'), ""));
+                SBMain.Text = language.getValue("0080");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0081");
+            }
+        }
+        public void quickExtract()
+        {
+            if (imgArchives.Length == 0)
+            {
+                SBMain.Text = language.getValue("0072");
+                return;
+            }
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                SBMain.Text = language.getValue("0118");
+                return;
+            }
+
+            string lastPath = settings.getValue("lastExtractPath");
+            DirectoryInfo lastDir = null;
+            if (lastPath != "") { lastDir = new DirectoryInfo(lastPath); }
+            // The remembered folder is used only if it is set and still exists. Otherwise the user
+            // is told and asked to pick a folder.
+            if (lastDir == null || lastDir.Exists == false || lastPath == "")
+            {
+                lastPath = "";
+                MessageBox.Show(language.getValue("0122") + "\r\n" + language.getValue("0123"), language.getValue("0124"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                folderBrowserDialog1.ShowDialog();
+                // An empty selection leaves lastPath empty, so nothing is extracted and the cancel
+                // message is shown.
+                if (folderBrowserDialog1.SelectedPath != "")
+                {
+                    lastPath = folderBrowserDialog1.SelectedPath;
+                    settings.setValue("lastExtractPath", folderBrowserDialog1.SelectedPath);
+                }
+            }
+
+            // Quick extract always uses the plain extraction, with no special handling for .dff or
+            // .txd entries.
+            if (lastPath != "")
+            {
+                SBMain.Visible = false;
+                SBProgress.Visible = true;
+                SBProgress.Maximum = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count;
+
+                for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+                {
+                    SBProgress.Value = rloop;
+                    string targetPath = entryPath(lastPath, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name);
+                    if (targetPath == null) { continue; }
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(targetPath, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index);
+                }
+
+                SBProgress.Visible = false;
+                SBMain.Visible = true;
+                SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0065");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0081");
+            }
+        }
+        /// <summary>
+        /// Returns folder + "\" + name, or null when the resolved path would fall outside folder.
+        /// For example, name "..\x.dff" under "C:\out" resolves to "C:\x.dff" and is rejected.
+        /// Callers skip an entry that gets null.
+        /// </summary>
+        private static string entryPath(string folder, string name)
+        {
+            string path = folder + "\\" + name;
+            string baseFull = Path.GetFullPath(folder);
+            // The trailing backslash stops a sibling folder with the same prefix from passing the
+            // check. For example, "C:\output\a" must not count as inside "C:\out".
+            if (!baseFull.EndsWith("\\")) { baseFull += "\\"; }
+            if (!Path.GetFullPath(path).StartsWith(baseFull, StringComparison.OrdinalIgnoreCase)) { return null; }
+            return path;
+        }
+        private void readLanguages()
+        {
+            DirectoryInfo langPath = new DirectoryInfo(Application.StartupPath + "\\language\\");
+            ToolStripMenuItem langItem;
+            StreamReader file;
+            string line = "";
+            string selectedLanguage = settings.getValue("language");
+            lngFiles = new lngFileRef[0];
+            string[] parts;
+
+            // Each .lng file must start with a "key=display name" line and may follow it with a
+            // "key=icon file" line. The display name becomes the menu text, and
+            // switchLanguageEvent later matches on it.
+            foreach (FileInfo lang in langPath.GetFiles("*.lng"))
+            {
+                file = new StreamReader(lang.FullName);
+                line = file.ReadLine();
+                // Only parts[1] is read, so a first line with no '=' throws here. The catch below
+                // covers the second line only.
+                parts = line.Split('=');
+                langItem = new ToolStripMenuItem(parts[1]);
+
+                // The array grows by one slot per language file, keeping lngFiles in the same
+                // order as the menu items added below.
+                lngFiles = incLangFiles(lngFiles);
+                lngFiles[lngFiles.Length - 1] = new lngFileRef(parts[1], lang.FullName);
+
+                line = file.ReadLine();
+                parts = line.Split('=');
+
+                // An icon is set only if the named file exists under language\icons. A second line
+                // with no '=' just leaves the item without an icon.
+                try
+                {
+                    if (File.Exists(Application.StartupPath + "\\language\\icons\\" + parts[1]))
+                    {
+                        langItem.Image = Image.FromFile(Application.StartupPath + "\\language\\icons\\" + parts[1]);
+                    }
+                }
+                catch (IndexOutOfRangeException) { } // Just means the language file is an old version and needs updating.
+
+                file.Close();
+                langItem.Click += new EventHandler(switchLanguageEvent);
+                this.languageToolStripMenuItem.DropDown.Items.Add(langItem);
+            }
+        }
+        /// <summary>
+        /// The bytes are decoded as little-endian UTF-16.
+        /// </summary>
+        public static string FromUnicodeByteArray(byte[] characters)
+        {
+            UnicodeEncoding encoding = new UnicodeEncoding();
+            string constructedString = encoding.GetString(characters);
+            return constructedString;
+        }
+        /// <summary>
+        /// Returns a copy with one extra null slot at the end.
+        /// </summary>
+        private lngFileRef[] incLangFiles(lngFileRef[] originalArray)
+        {
+            lngFileRef[] tempArray = new lngFileRef[originalArray.Length + 1];
+            for (int rloop = 0; rloop < originalArray.Length; rloop++)
+            {
+                tempArray[rloop] = originalArray[rloop];
+            }
+            return tempArray;
+        }
+        private void switchLanguageEvent(object sender, EventArgs e)
+        {            
+            for (int rloop = 0; rloop < lngFiles.Length; rloop++)
+            {
+                // ToolStripMenuItem.ToString returns its text, which is the display name read from
+                // the .lng file.
+                if (sender.ToString() == lngFiles[rloop].Name)
+                {
+                    setLanguage(lngFiles[rloop].File);
+                    break;
+                }
+            }
+        }
+        private void setLanguage(string languageFile)
+        {
+            // Changes all the labels/text to the selected language if the language file was found.
+            language = new settingsFile(languageFile);
+
+            if (!File.Exists(languageFile))
+            {
+                MessageBox.Show("Unable to find the your selected language file. English is used as default.\r\nWith the language file missing not all messages will apprear.");
+                return;
+            }
+
+            fileToolStripMenuItem.Text = language.getValue("0000");
+            newToolStripMenuItem.Text = language.getValue("0006");
+            openToolStripMenuItem.Text = language.getValue("0007");
+            openRecentToolStripMenuItem.Text = language.getValue("0008");
+            closeToolStripMenuItem1.Text = language.getValue("0009");
+            informationToolStripMenuItem.Text = language.getValue("0010");
+            saveReportToolStripMenuItem.Text = language.getValue("0011");
+            closeToolStripMenuItem.Text = language.getValue("0012");
+
+            editToolStripMenuItem.Text = language.getValue("0001");
+            findToolStripMenuItem.Text = language.getValue("0013");
+            findInFilesToolStripMenuItem.Text = language.getValue("0014");
+            flagToolStripMenuItem.Text = language.getValue("0162");
+            unflagAllToolStripMenuItem.Text = language.getValue("0165");
+            copyNameToolStripMenuItem.Text = language.getValue("0015");
+            renameToolStripMenuItem.Text = language.getValue("0016");
+            lowercaseToolStripMenuItem.Text = language.getValue("0017");
+            nameToolStripMenuItem.Text = language.getValue("0018");
+            extensionToolStripMenuItem.Text = language.getValue("0019");
+            nameExtensionToolStripMenuItem.Text = language.getValue("0020");
+            selectAllToolStripMenuItem1.Text = language.getValue("0021");
+
+            filesToolStripMenuItem.Text = language.getValue("0022");
+            modelsToolStripMenuItem.Text = language.getValue("0023");
+            texturesToolStripMenuItem.Text = language.getValue("0024");
+            animationsToolStripMenuItem.Text = language.getValue("0025");
+            collisionsToolStripMenuItem.Text = language.getValue("0026");
+            scriptsToolStripMenuItem.Text = language.getValue("0027");
+            unknownToolStripMenuItem.Text = language.getValue("0028");
+
+            commandsToolStripMenuItem.Text = language.getValue("0002");
+            addToolStripMenuItem.Text = language.getValue("0029");
+            extractToolStripMenuItem.Text = language.getValue("0030");
+            quickExtractToolStripMenuItem.Text = language.getValue("0031");
+            deleteToolStripMenuItem.Text = language.getValue("0032");
+            viewToolStripMenuItem.Text = language.getValue("0033");
+            replaceToolStripMenuItem.Text = language.getValue("0034");
+            moveToEndToolStripMenuItem.Text = language.getValue("0035");
+
+            fToolStripMenuItem.Text = language.getValue("0166");
+            extractToolStripMenuItem2.Text = language.getValue("0030");
+            quickExtractToolStripMenuItem2.Text = language.getValue("0031");
+            deleteToolStripMenuItem2.Text = language.getValue("0032");
+            viewToolStripMenuItem2.Text = language.getValue("0033");
+            harvestTexturesToolStripMenuItem.Text = language.getValue("0167");
+
+            rebuildToolStripMenuItem.Text = language.getValue("0036");
+
+            toolsToolStripMenuItem.Text = language.getValue("0003");
+            archiveConverterToolStripMenuItem.Text = language.getValue("0037");
+            createArchiveToolStripMenuItem.Text = language.getValue("0038");
+            iDEHarvestToolStripMenuItem.Text = language.getValue("0149");
+
+            optionsToolStripMenuItem.Text = language.getValue("0004");
+            languageToolStripMenuItem.Text = language.getValue("0039");
+            styleToolStripMenuItem.Text = language.getValue("0040");
+            coloursToolStripMenuItem.Text = language.getValue("0041");
+            lineColorOneToolStripMenuItem.Text = language.getValue("0042");
+            lineColorTwoToolStripMenuItem.Text = language.getValue("0043");
+            autoLastOpenedToolStripMenuItem.Text = language.getValue("0044");
+            confirmFileDeleteToolStripMenuItem.Text = language.getValue("0045");
+            addingScanToolStripMenuItem.Text = language.getValue("0046");
+            confirmMultipleViewingToolStripMenuItem.Text = language.getValue("0047");
+            showFileOffsetsToolStripMenuItem.Text = language.getValue("0126");
+            resetToolStripMenuItem.Text = language.getValue("0287");
+            iMGFileAssociationToolStripMenuItem.Text = language.getValue("0048");
+            showPreviewToolStripMenuItem.Text = language.getValue("0361");
+
+            helpToolStripMenuItem.Text = language.getValue("0005");
+            helpToolStripMenuItem1.Text = language.getValue("0005");
+            updateToolStripMenuItem.Text = language.getValue("0049");
+            aboutToolStripMenuItem.Text = language.getValue("0050");
+
+            extractToolStripMenuItem1.Text = language.getValue("0030");
+            quickExtractToolStripMenuItem1.Text = language.getValue("0031");
+            deleteToolStripMenuItem1.Text = language.getValue("0032");
+            viewToolStripMenuItem1.Text = language.getValue("0033");
+            replaceToolStripMenuItem1.Text = language.getValue("0034");
+            moveToEndToolStripMenuItem1.Text = language.getValue("0035");
+            copyNameToolStripMenuItem1.Text = language.getValue("0015");
+            rEnameToolStripMenuItem1.Text = language.getValue("0016");
+            lowercaseToolStripMenuItem1.Text = language.getValue("0017");
+            nameToolStripMenuItem1.Text = language.getValue("0018");
+            extensionToolStripMenuItem1.Text = language.getValue("0019");
+            nameToolStripMenuItem2.Text = language.getValue("0020");
+
+            toolsToolStripMenuItem1.Text = language.getValue("0003");
+            createArchiveToolStripMenuItem1.Text = language.getValue("0038");
+
+            closeToolStripMenuItem2.Text = language.getValue("0009");
+            informationToolStripMenuItem1.Text = language.getValue("0010");
+            saveReportToolStripMenuItem1.Text = language.getValue("0011");
+
+            toolAddButton.ToolTipText = language.getValue("0029");
+            toolExtractButton.ToolTipText = language.getValue("0030");
+            toolQuickExtract.ToolTipText = language.getValue("0031");
+            toolDeleteButton.ToolTipText = language.getValue("0032");
+            toolViewButton.ToolTipText = language.getValue("0033");
+            toolReplaceButton.ToolTipText = language.getValue("0034");
+            toolMoveToEndButton.ToolTipText = language.getValue("0035");
+            toolFindButton.ToolTipText = language.getValue("0013");
+
+            previewListView.EmptyMessage = language.getValue("0360");
+            // imgArchives is still null when the language is set while the menus are first
+            // loading.
+            if (imgArchives != null) // Can happen on menu loading.
+            {
+                for (int rloop = 0; rloop < imgArchives.Length; rloop++)
+                {
+                    imgArchives[rloop].ListViewControl.EmptyMessage = previewListView.EmptyMessage;
+                    imgArchives[rloop].ListViewControl.Columns[0].Text = language.getValue("0000");
+                    // Column 1 shows offsets or sizes depending on the offsets option. A third
+                    // column, when present, always takes the size label.
+                    if (showFileOffsetsToolStripMenuItem.Checked)
+                    {
+                        imgArchives[rloop].ListViewControl.Columns[1].Text = language.getValue("0128");
+                    }
+                    else
+                    {
+                        imgArchives[rloop].ListViewControl.Columns[1].Text = language.getValue("0062");
+                    }
+                    if (imgArchives[rloop].ListViewControl.Columns.Count == 3)
+                    {
+                        imgArchives[rloop].ListViewControl.Columns[2].Text = language.getValue("0062");
+                    }
+                }
+            }
+
+            SBMain.Text = language.getValue("menuName") + " " + language.getValue("0083") + " " + language.getValue("author");
+
+            // Only the file name is stored. The language folder is added back when the setting is
+            // read.
+            settings.setValue("language", commonTools.getLastSection(languageFile, '\\'));
+        }
+        private void flagFiles()
+        {
+            if (archivesOpen() == false) { return; }
+            if (filesSelected() == false) { return; }
+
+            int arraySize = 0;
+            // New flags are appended after any flags already stored. arraySize starts at the old
+            // length, so the loop below fills only the new slots.
+            if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null)
+            {
+                imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes = new int[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count];
+            }
+            else
+            {
+                arraySize = imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length;
+                imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes = increaseIntArray(imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count);
+            }
+
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes[arraySize] = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index;
+                arraySize++;
+            }
+
+            // paintFlags reads FlagsIndexes without a null check. Here it was just set above.
+            paintFlags();
+            SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0164");
+        }
+        private void selectFlagged()
+        {
+            unselectAll();
+            // FlagsIndexes must not be null here, since it is read without a check.
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length; rloop++)
+            {
+                imgArchives[archivesTabControl.SelectedIndex].ListViewControl.Items[imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes[rloop]].Selected = true;
+            }
+        }
+        /// <summary>
+        /// The new slots are left at 0 for the caller to fill.
+        /// </summary>
+        private int[] increaseIntArray(int[] originalArray, int increaseAmmount)
+        {
+            int[] tempArray = new int[originalArray.Length + increaseAmmount];
+            for (int rloop = 0; rloop < originalArray.Length; rloop++)
+            {
+                tempArray[rloop] = originalArray[rloop];
+            }
+            return tempArray;
+        }
+        private void unflagAll()
+        {
+            if (archivesOpen() == false) { return; }
+            if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null) { return; }
+
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length; rloop++)
+            {
+                // Each flagged item is repainted before the list is cleared, so its flag icon is
+                // replaced with its normal look.
+                imgArchives[archivesTabControl.SelectedIndex].repaintItem(imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes[rloop]);
+            }
+            imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes = null;
+            SBMain.Text = language.getValue("0221");
+        }
+        private void paintFlags()
+        {
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length; rloop++)
+            {
+                imgArchives[archivesTabControl.SelectedIndex].ListViewControl.Items[imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes[rloop]].ImageKey = "flag";
+            }
+        }
+
+        ////////////////////////////////////////////////////////////////////
+        //// METHODS & VARIBLES USED OUTSIDE THE CLASS
+        ////////////////////////////////////////////////////////////////////
+        public Archive[] IMGArchives
+        {
+            get { return imgArchives; }
+        }
+        public Crownwood.DotNetMagic.Controls.TabControl ArchivesTabControl
+        {
+            get { return archivesTabControl; }
+        }
+        public settingsFile Settings
+        {
+            get { return settings; }
+        }
+        public int SelectedArchive
+        {
+            get { return archivesTabControl.SelectedIndex; }
+        }
+
+        ////////////////////////////////////////////////////////////////////
+        //// EVENTS
+        ////////////////////////////////////////////////////////////////////
+        private void archivesTabControl_SelectionChanged(Crownwood.DotNetMagic.Controls.TabControl sender, Crownwood.DotNetMagic.Controls.TabPage oldPage, Crownwood.DotNetMagic.Controls.TabPage newPage)
+        {
+            // With no tabs left, SelectedIndex is out of range. The catch then selects the first
+            // tab if one exists, or shows a count of 0.
+            try
+            {
+                SBCount.Text = language.getValue("0022") + ": " + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length.ToString();
+
+                if (imgArchives[archivesTabControl.SelectedIndex].ReadOnly)
+                {
+                    enableEditingToolStripMenuItem.Visible = true;
+                    enableEditingToolStripMenuItem1.Visible = true;
+                }
+                else
+                {
+                    enableEditingToolStripMenuItem.Visible = false;
+                    enableEditingToolStripMenuItem1.Visible = false;
+                }
+
+                // Version 2 archives are shown as San Andreas, and all others as GTA3 / VC.
+                if (imgArchives[archivesTabControl.SelectedIndex].Version2Archive == false)
+                {
+                    SBGame.Text = "GTA3 / VC";
+                    SBGame.Image = gamesImageList.Images[1];
+                }
+                else
+                {
+                    SBGame.Text = "San Andreas";
+                    SBGame.Image = gamesImageList.Images[2];
+                }
+            }
+            catch (IndexOutOfRangeException)
+            {
+                if (archivesTabControl.TabPages.Count != 0)
+                {
+                    archivesTabControl.SelectedIndex = 0;                    
+                }
+                else
+                {
+                    SBCount.Text = language.getValue("0022") + ": 0";
+                }
+            }
+        }
+        protected void removePage(object sender, EventArgs e)
+        {
+            closeArchive(archivesTabControl.SelectedIndex);
+        }
+        public void listingIndexChange(object sender, EventArgs e)
+        {
+            // The preview is reloaded only for a single selected entry, and only while the preview
+            // is shown, a renderer exists and updatePreview is set. Multi-selection leaves the
+            // current preview alone.
+            if (showPreview && renderer != null && updatePreview && imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 1)
+            {
+                try
+                {
+                    if (imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedIndices[0]].LowerCaseName.EndsWith(".txd"))
+                    {
+                        // The previous TXD archive is disposed before a new one is loaded on the
+                        // same Direct3D device, so each preview does not keep its textures alive.
+                        if (txdArchive != null) { txdArchive.Dispose(); }
+                        txdArchive = new TXD.TXDArchive(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile);
+                        // Entry offsets are counted in 2048-byte sectors, so offset 3 starts at
+                        // byte 6144. The 2048L literal makes the product a long, so large offsets
+                        // do not overflow int.
+                        txdArchive.loadFile(renderer.Device, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedIndices[0]].Offset * 2048L);
+
+                        populateTXDList();
+                        if (txdArchive.Textures != null)
+                        {
+                            renderer.InfoMessage = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedIndices[0]].Name + ", " + txdArchive.Textures.Length.ToString();
+                        }
+                    }
+                }
+                catch (System.ArgumentOutOfRangeException) { }
+                catch (IndexOutOfRangeException) { }
+            }
+        }
+        private void previewListView_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Deselecting everything leaves SelectedIndices empty and throws, so
+                // previewSelectedItem keeps its last value.
+                previewSelectedItem = previewListView.SelectedIndices[0];
+            }
+            catch (System.ArgumentOutOfRangeException) { }
+        }
+        public void listingDoubleClick(object sender, EventArgs e)
+        {
+            viewFiles();
+        }
+        public void listingViewKeyPress(object sender, KeyPressEventArgs e)
+        {
+            // The enter button executes the view function when listing is in focus.
+            if (e.KeyChar == 13)
+            {
+                viewFiles();
+            }
+        }
+        public void columnClick(object sender, ColumnClickEventArgs e)
+        {
+        }
+        public void listView_ItemDrag(object sender, ItemDragEventArgs e)
+        {
+
+            // Do the drag and drop, with allowed effects of move and copy...
+            string[] Names = GetSelection();
+            if (Names != null)
+                DoDragDrop(new DataObject(DataFormats.FileDrop, Names), DragDropEffects.Move | DragDropEffects.Copy);
+        }
+
+        public void listView_DragOver(object sender, DragEventArgs e)
+        {
+            // Only file drops are accepted. Any other data shows the no-drop cursor.
+            if (!e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
+
+            // In Windows Forms KeyState bit 4 is Shift and bit 8 is Ctrl. Shift asks for a move
+            // and Ctrl for a copy, and with no key a move is chosen when it is allowed.
+            if ((((e.KeyState & 4) == 4) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)))
+                e.Effect = DragDropEffects.Move;
+            else if ((((e.KeyState & 8) == 8) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)))
+                e.Effect = DragDropEffects.Copy;
+            else if ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
+                e.Effect = DragDropEffects.Move;
+            else
+                e.Effect = DragDropEffects.None;
+        }
+
+        public void listView_DragDrop(object sender, DragEventArgs e)
+        {
+            if (!e.Data.GetDataPresent(DataFormats.FileDrop))
+                return; // Return if data can't be converted to a string array.
+
+            // Get the array of paths!
+            string[] Paths = (string[])e.Data.GetData(DataFormats.FileDrop);
+            string[] addPaths = null;
+            int openIndex;
+
+            foreach (string path in Paths)
+            {
+                // Files under the startup temp folder are the ones GetSelection extracted to drag
+                // out of the list. Skipping them stops dragging an entry back onto the list from
+                // adding it again.
+                if (path.StartsWith(Application.StartupPath + "\\temp") == false)
+                {
+                    // Dropped .img files are opened as new archives rather than added as entries.
+                    if (path.ToLower().EndsWith(".img"))
+                    {
+                        // Opening a file changes the selected tab. The tab is put back so the
+                        // remaining dropped files go into the archive that was showing when the
+                        // drop happened.
+                        openIndex = archivesTabControl.SelectedIndex;
+                        openFile(path);
+                        archivesTabControl.SelectedIndex = openIndex;
+                    }
+                    else
+                    {
+                        if (addPaths == null)
+                        {
+                            addPaths = new string[1];
+                        }
+                        else
+                        {
+                            addPaths = commonTools.increaseStringArray(addPaths);
+                        }
+                        addPaths[addPaths.Length - 1] = path;
+                    }
+                }
+            }
+
+            // Nothing is added when every dropped path was an .img file or came from the temp
+            // folder.
+            if (addPaths == null) { return; }
+
+            Paths = new string[addPaths.Length];
+            int atPos = 0;
+
+            SBMain.Visible = false;
+            SBProgress.Visible = true;
+            SBProgress.Maximum = addPaths.Length;
+            SBProgress.Value = 0;
+            SB.Refresh();
+
+            // This pass and the next rebuild Paths with every non-.txd file first and every .txd
+            // file after them. Both passes together fill all addPaths.Length slots, and each path
+            // moves the progress bar by one.
+            for (int rloop = 0; rloop < addPaths.Length; rloop++)
+            {
+                if (!addPaths[rloop].ToLower().EndsWith(".txd"))
+                {
+                    SBProgress.Value += 1;
+                    Paths[atPos] = addPaths[rloop];
+                    atPos += 1;
+                }
+            }
+            for (int rloop = 0; rloop < addPaths.Length; rloop++)
+            {
+                if (addPaths[rloop].ToLower().EndsWith(".txd"))
+                {
+                    SBProgress.Value += 1;
+                    Paths[atPos] = addPaths[rloop];
+                    atPos += 1;
+                }
+            }
+
+            SBProgress.Visible = false;
+            SBMain.Visible = true;
+            SBMain.Text = language.getValue("0063");
+            SB.Refresh();
+
+            if (addingScanToolStripMenuItem.Checked)
+            {
+                // The scan may return a different array. Paths.Length is read again below, so it
+                // must hold exactly the files that addFile appends.
+                Paths = preformAddingScan(Paths);
+            }
+
+            imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(Paths);
+            // Only the newly appended entries are listed. For example, 3 files added to an archive
+            // that now holds 100 start the list at index 97.
+            imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - Paths.Length);
+            imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
+            SBMain.Text = addPaths.Length.ToString() + " " + language.getValue("0064");
+        }
+
+        public void fileDragEnter(object sender, DragEventArgs e)
+        {
+            // Detect data, and permit a copy effect if the data is a file drop.
+            if (e.Data.GetDataPresent(DataFormats.FileDrop, false)==true)
+                e.Effect = DragDropEffects.All; // Okay, allow the drop effect.
+        }
+
+        /// <summary>
+        /// Each selected entry is extracted into the startup temp folder so it can be handed to the
+        /// shell as a file drop. Returns null when nothing is selected or every name falls outside
+        /// the temp folder.
+        /// </summary>
+        private string[] GetSelection()
+        {
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                return null;
+            }
+
+            string[] myNames = new string[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count];
+            int k = 0;
+            foreach (ListViewItem item in imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems)
+            {
+                string targetPath = entryPath(Application.StartupPath + "\\temp", item.Text);
+                // Entries whose names escape the temp folder are left out of the drop, which is
+                // why k can end below the selection count.
+                if (targetPath == null) { continue; }
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(targetPath, item.Index);
+                myNames[k++] = targetPath;
+            }
+
+            if (k == 0) { return null; }
+            // The array is trimmed so the drop list holds no null slots for skipped entries.
+            if (k < myNames.Length) { Array.Resize(ref myNames, k); }
+
+            return myNames;
+        }
+
+        ////////////////////////////////////////////////////////////////////
+        //// TOOL STRIP BUTTONS
+        ////////////////////////////////////////////////////////////////////
+        private void toolAddButton_Click(object sender, EventArgs e)
+        {
+            addFiles();
+        }
+        private void toolExtractButton_Click(object sender, EventArgs e)
+        {
+            extractFiles();
+        }
+        private void toolQuickExtract_Click(object sender, EventArgs e)
+        {
+            quickExtract();
+        }
+        private void toolDeleteButton_Click(object sender, EventArgs e)
+        {
+            deleteFiles();
+        }
+        private void toolViewButton_Click(object sender, EventArgs e)
+        {
+            viewFiles();
+        }
+        private void toolReplaceButton_Click(object sender, EventArgs e)
+        {
+            replaceFiles();
+        }
+        private void toolMoveToEndButton_Click(object sender, EventArgs e)
+        {
+            moveToEnd();
+        }
+        private void toolFindButton_Click(object sender, EventArgs e)
+        {
+            findStuff();
+        }
+        ////////////////////////////////////////////////////////////////////
+        //// RIGHT CLICK MENU
+        ////////////////////////////////////////////////////////////////////
+        private void toolStripFlagButton_Click(object sender, EventArgs e)
+        {
+            flagFiles();
+        }
+
+        private void iMG10ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            createNewArchive(true);
+        }
+
+        private void iMG20ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            createNewArchive(false);
+        }
+    }
+}
