@@ -86,6 +86,7 @@ namespace G_IMG
             listView.DoubleClick += new EventHandler(parentForm.listingDoubleClick);
             listView.ColumnClick += new ColumnClickEventHandler(parentForm.columnClick);
             listView.SelectedIndexChanged += new EventHandler(parentForm.listingIndexChange);
+            listView.DragEnter += new DragEventHandler(parentForm.fileDragEnter);
             listView.DragOver += new DragEventHandler(parentForm.listView_DragOver);
             listView.DragDrop += new DragEventHandler(parentForm.listView_DragDrop);
             listView.ItemDrag += new ItemDragEventHandler(parentForm.listView_ItemDrag);

@@ -229,7 +229,7 @@ namespace G_IMG
             if (!File.Exists(Application.StartupPath + @"\config\g-img.gsys"))
             {
                 StreamWriter sw;
-                sw = new StreamWriter(Application.StartupPath + @"\config\G-IMG.gsys", false, Encoding.Unicode);
+                sw = new StreamWriter(Application.StartupPath + @"\config\g-img.gsys", false, Encoding.Unicode);
                 sw.Write("//G-IMG Settings file  -- www.archive-tools.example -- Maintainer\r\n\r\n");
                 sw.Write("color1=-1\r\ncolor2=-1513240\r\nstyle=1\r\ncontinue=true\r\nlastExtractPath=\r\nlastSearch=\r\nlastFileSearch=\r\nlastSearchFile=1\r\nconfirmDelete=true\r\naddingScan=true\r\nconfirmView=true\r\ngtxd=true\r\ndffviewer=true\r\ngridLines=false\r\nlanguage=english.lng\r\nshowOffset=true\r\nsorting=true\r\nsortingBy=offset\r\nlastScanOption=1\r\nscanPrompt=true\r\nscanOption=0\r\npureExtract=true\r\nrecent=0\r\nrecent1=none\r\nrecent2=none\r\nrecent3=none\r\nrecent4=none\r\nrecent5=none\r\nrecent6=none\r\nrecent7=none\r\nrecent8=none\r\nrecent9=none\r\nrecent10=none\r\nlastOpen=\r\nlastAdd=\r\nleft=131\r\ntop=37\r\nheight=640\r\nwidth=870\r\nsplitterDistance=341\r\ninvertMouse=true\r\nharvestTextures=true\r\nharvestModels=true\r\nhervestCols=true\r\nharvestAnimations=true\r\ncreateFolders=true\r\ndeleteWhenDone=false\r\nrebuildWhenDone=false\r\nshowPreview=true\r\n");
                 sw.Close();

@@ -6,6 +6,7 @@ using CommonTools;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.IO;
+using System.Text;
 using System.Drawing.Imaging;
 using System.Timers;
 using Result = Microsoft.DirectX.Direct3D.ResultCode;
@@ -227,9 +228,9 @@ namespace G_IMG
         {
             string path = folder + "\\" + name;
             string baseFull = Path.GetFullPath(folder);
-            // The trailing backslash stops a sibling folder with the same prefix from passing the
+            // The trailing separator stops a sibling folder with the same prefix from passing the
             // check. For example, "C:\output\a" must not count as inside "C:\out".
-            if (!baseFull.EndsWith("\\")) { baseFull += "\\"; }
+            if (!baseFull.EndsWith(Path.DirectorySeparatorChar.ToString())) { baseFull += Path.DirectorySeparatorChar; }
             if (!Path.GetFullPath(path).StartsWith(baseFull, StringComparison.OrdinalIgnoreCase)) { return null; }
             return path;
         }
@@ -871,6 +872,480 @@ namespace G_IMG
         private void iMG20ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             createNewArchive(false);
+        }
+
+        ////////////////////////////////////////////////////////////////////
+        //// COMMANDS
+        ////////////////////////////////////////////////////////////////////
+        private void addFiles()
+        {
+            if (archivesOpen() == false) { return; }
+
+            openFileDialog1.Filter = "All files|*.*";
+            openFileDialog1.FileName = "";
+            openFileDialog1.Multiselect = true;
+            openFileDialog1.InitialDirectory = settings.getValue("lastAdd");
+            DialogResult result = openFileDialog1.ShowDialog();
+            if (result != DialogResult.Cancel)
+            {
+                settings.setValue("lastAdd", commonTools.getDirectoryFromPath(openFileDialog1.FileName));
+
+                string[] paths = openFileDialog1.FileNames;
+                if (addingScanToolStripMenuItem.Checked)
+                {
+                    paths = preformAddingScan(paths);
+                }
+
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(paths);
+                imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - paths.Length);
+                imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
+                SBMain.Text = openFileDialog1.FileNames.Length.ToString() + " " + language.getValue("0064");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0400");
+            }
+        }
+        /// <summary>
+        /// Looks for each file's name in the selected archive. A name the archive already holds is
+        /// replaced there (choice 1), added as another entry (2) or skipped (3), as the user or the
+        /// remembered scanOption says. Returns the paths still to be added, in their order.
+        /// </summary>
+        private string[] preformAddingScan(string[] paths)
+        {
+            string[] addPaths = new string[0];
+            AddingScanItem scanItem;
+            addingScanWindow asw;
+
+            for (int rloop = 0; rloop < paths.Length; rloop++)
+            {
+                scanItem = new AddingScanItem(paths[rloop], -1, archivesTabControl.SelectedIndex);
+                for (int i = 0; i < imgArchives[scanItem.IMGIndex].IMGArchive.Files.Length; i++)
+                {
+                    if (imgArchives[scanItem.IMGIndex].IMGArchive.Files[i].LowerCaseName == scanItem.LowerFileName)
+                    {
+                        scanItem.ExsistingIndex = i;
+                        break;
+                    }
+                }
+
+                if (scanItem.ExsistingIndex != -1)
+                {
+                    if (settings.getValue("scanPrompt") == "false")
+                    {
+                        // Anything other than 1 or 2 skips the file.
+                        if (settings.getValue("scanOption") == "1")
+                        {
+                            scanItem.Choice = 1;
+                        }
+                        else if (settings.getValue("scanOption") == "2")
+                        {
+                            scanItem.Choice = 2;
+                        }
+                        else
+                        {
+                            scanItem.Choice = 3;
+                        }
+                    }
+                    else
+                    {
+                        asw = new addingScanWindow(scanItem.FileName, settings.getValue("lastScanOption"), this);
+                        asw.ShowDialog();
+                        scanItem.Choice = asw.Choice;
+                        settings.setValue("lastScanOption", asw.Choice.ToString());
+                        if (asw.DontAskAgain)
+                        {
+                            settings.setValue("scanPrompt", "false");
+                            settings.setValue("scanOption", asw.Choice.ToString());
+                        }
+                        asw.Dispose();
+                    }
+
+                    if (scanItem.Choice == 1)
+                    {
+                        imgArchives[scanItem.IMGIndex].IMGArchive.replaceFile(scanItem.ExsistingIndex, scanItem.TheFile);
+                        imgArchives[scanItem.IMGIndex].repaintItem(scanItem.ExsistingIndex);
+                        scanItem.IgnoreThis = true;
+                    }
+                    else if (scanItem.Choice == 3)
+                    {
+                        scanItem.IgnoreThis = true;
+                    }
+                }
+
+                if (scanItem.IgnoreThis == false)
+                {
+                    addPaths = commonTools.increaseStringArray(addPaths);
+                    addPaths[addPaths.Length - 1] = scanItem.TheFile;
+                }
+            }
+            return addPaths;
+        }
+        private void replaceFiles()
+        {
+            if (archivesOpen() == false) { return; }
+            if (filesSelected() == false) { return; }
+
+            int counter = 0;
+            openFileDialog1.Filter = "All files|*.*";
+            openFileDialog1.Multiselect = false;
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                openFileDialog1.FileName = "";
+                openFileDialog1.Title = language.getValue("0401") + " " + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name;
+                // A cancelled pick leaves that entry as it is.
+                if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
+                {
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.replaceFile(imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index, openFileDialog1.FileName);
+                    counter++;
+                }
+            }
+            // The title names an entry, so it is cleared for the dialog's other uses.
+            openFileDialog1.Title = "";
+            repainSelectedItems();
+            SBMain.Text = counter.ToString() + " " + language.getValue("0402");
+        }
+        private void moveToEnd()
+        {
+            if (archivesOpen() == false) { return; }
+            if (filesSelected() == false) { return; }
+
+            SBMain.Visible = false;
+            SBProgress.Visible = true;
+            SBProgress.Maximum = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count;
+            SB.Refresh();
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                SBProgress.Value = rloop;
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.moveToEnd(imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index);
+            }
+            SBProgress.Visible = false;
+            SBMain.Visible = true;
+
+            SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0403");
+            // The offset column changes.
+            repainSelectedItems();
+        }
+        private void copyNames()
+        {
+            if (archivesOpen() == false) { return; }
+            if (filesSelected() == false) { return; }
+
+            string[] names = new string[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count];
+            for (int rloop = 0; rloop < names.Length; rloop++)
+            {
+                names[rloop] = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name;
+            }
+            Clipboard.SetText(string.Join("\r\n", names));
+            SBMain.Text = names.Length.ToString() + " " + language.getValue("0404");
+        }
+        private void lowercaseExtensions()
+        {
+            if (imgArchives.Length == 0)
+            {
+                SBMain.Text = language.getValue("0072");
+                return;
+            }
+            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
+            {
+                SBMain.Text = language.getValue("0118");
+                return;
+            }
+
+            string[] parts;
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
+            {
+                // Only the text after the first '.' is lowercased. "Car.TXD" becomes "Car.txd",
+                // and "A.B.C" becomes "A.b.c". A name with no dot is left as it is.
+                parts = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name.Split('.');
+                for (int i = 1; i < parts.Length; i++)
+                {
+                    parts[i] = parts[i].ToLower();
+                }
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name = string.Join(".", parts);
+            }
+
+            imgArchives[archivesTabControl.SelectedIndex].IMGArchive.saveDIR();
+            repainSelectedItems();
+            SBMain.Text = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count.ToString() + " " + language.getValue("0079");
+        }
+        private void unselectAll()
+        {
+            imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Clear();
+        }
+        private void enableEditing()
+        {
+            if (archivesOpen() == false) { return; }
+
+            // As Archive.checkAttribs does when the user agrees: the .img, and the .dir beside it
+            // when there is one, are set back to Normal.
+            File.SetAttributes(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile, FileAttributes.Normal);
+            if (File.Exists(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile.Replace(".img", ".dir")))
+            {
+                File.SetAttributes(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile.Replace(".img", ".dir"), FileAttributes.Normal);
+            }
+            imgArchives[archivesTabControl.SelectedIndex].ReadOnly = false;
+        }
+        /// <summary>
+        /// Writes the archive's path, entry count and version, then one line per entry: name, offset
+        /// and size, tab separated, as the list shows them.
+        /// </summary>
+        private void saveReport()
+        {
+            if (archivesOpen() == false) { return; }
+
+            saveFileDialog1.FileName = "";
+            saveFileDialog1.Filter = "Text file|*.txt";
+            DialogResult result = saveFileDialog1.ShowDialog();
+            if (result != DialogResult.Cancel)
+            {
+                StreamWriter report = new StreamWriter(saveFileDialog1.FileName);
+                report.WriteLine(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile);
+                report.WriteLine(language.getValue("0022") + ": " + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length.ToString());
+                if (imgArchives[archivesTabControl.SelectedIndex].Version2Archive)
+                {
+                    report.WriteLine(language.getValue("0075") + ": " + language.getValue("0073"));
+                }
+                else
+                {
+                    report.WriteLine(language.getValue("0075") + ": " + language.getValue("0074"));
+                }
+                report.WriteLine();
+                for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length; rloop++)
+                {
+                    report.WriteLine(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].Name + "\t" + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].Offset.ToString() + "\t" + (imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].Size * 2).ToString() + "kb");
+                }
+                report.Close();
+                SBMain.Text = language.getValue("0405");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0406");
+            }
+        }
+        /// <summary>
+        /// Puts path first in recent1..recent10. An equal path already there is dropped from its
+        /// old place, and the others move down one; the tenth falls off a full list.
+        /// </summary>
+        private void addRecent(string path)
+        {
+            string[] recent = new string[10];
+            for (int rloop = 0; rloop < 10; rloop++)
+            {
+                recent[rloop] = settings.getValue("recent" + (rloop + 1).ToString());
+            }
+
+            settings.setValue("recent1", path);
+            int place = 2;
+            for (int rloop = 0; rloop < 10 && place <= 10; rloop++)
+            {
+                if (recent[rloop].ToLower() != path.ToLower())
+                {
+                    settings.setValue("recent" + place.ToString(), recent[rloop]);
+                    place++;
+                }
+            }
+            populateRecentFileListing();
+        }
+        /// <summary>
+        /// Each recent item shows its setting, and is hidden while that setting is "none".
+        /// </summary>
+        private void populateRecentFileListing()
+        {
+            ToolStripMenuItem[] items = new ToolStripMenuItem[] { recent1ToolStripMenuItem, recent2ToolStripMenuItem, recent3ToolStripMenuItem, recent4ToolStripMenuItem, recent5ToolStripMenuItem, recent6ToolStripMenuItem, recent7ToolStripMenuItem, recent8ToolStripMenuItem, recent9ToolStripMenuItem, recent10ToolStripMenuItem };
+            for (int rloop = 0; rloop < items.Length; rloop++)
+            {
+                items[rloop].Text = settings.getValue("recent" + (rloop + 1).ToString());
+                if (items[rloop].Text == "none")
+                {
+                    items[rloop].Visible = false;
+                }
+                else
+                {
+                    items[rloop].Visible = true;
+                }
+            }
+        }
+        private void openRecent(string path)
+        {
+            if (File.Exists(path))
+            {
+                openFile(path);
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0101");
+            }
+        }
+        /// <summary>
+        /// Extracts from the selected archive what an .ide file names: in its objs, tobj and anim
+        /// sections the 2nd field is a model (.dff) and the 3rd its textures (.txd), and in anim
+        /// the 4th is an animation file (.ifp). The .col entries whose names begin with the .ide's
+        /// own name go too. Each kind is taken only while its harvest setting is "true".
+        /// </summary>
+        private void harvestIDE()
+        {
+            if (archivesOpen() == false) { return; }
+
+            openFileDialog1.Filter = "IDE file|*.ide";
+            openFileDialog1.FileName = "";
+            openFileDialog1.Multiselect = false;
+            // The folder is asked for only once an .ide file is picked.
+            if (openFileDialog1.ShowDialog() == DialogResult.Cancel || folderBrowserDialog1.ShowDialog() == DialogResult.Cancel)
+            {
+                SBMain.Text = language.getValue("0407");
+                return;
+            }
+
+            string[] names = new string[0];
+            string section = "";
+            string line;
+            string[] parts;
+            StreamReader ide = new StreamReader(openFileDialog1.FileName);
+            while ((line = ide.ReadLine()) != null)
+            {
+                line = line.Trim();
+                if (line == "" || line.StartsWith("#"))
+                {
+                    continue;
+                }
+
+                // Other sections are passed over, since only these three names open one here.
+                if (section == "")
+                {
+                    if (line == "objs" || line == "tobj" || line == "anim")
+                    {
+                        section = line;
+                    }
+                }
+                else if (line == "end")
+                {
+                    section = "";
+                }
+                else
+                {
+                    parts = line.Split(',');
+                    names = commonTools.increaseStringArray(names);
+                    names[names.Length - 1] = parts[1].Trim().ToLower() + ".dff";
+                    names = commonTools.increaseStringArray(names);
+                    names[names.Length - 1] = parts[2].Trim().ToLower() + ".txd";
+                    if (section == "anim")
+                    {
+                        names = commonTools.increaseStringArray(names);
+                        names[names.Length - 1] = parts[3].Trim().ToLower() + ".ifp";
+                    }
+                }
+            }
+            ide.Close();
+
+            string ideName = Path.GetFileNameWithoutExtension(openFileDialog1.FileName).ToLower();
+            string lowerName;
+            string folder;
+            string outFolder;
+            int counter = 0;
+
+            SBMain.Visible = false;
+            SBProgress.Visible = true;
+            SBProgress.Maximum = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length;
+            SB.Refresh();
+            // Going through the entries, not the names, takes each matching entry once however
+            // often the .ide names it.
+            for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length; rloop++)
+            {
+                SBProgress.Value = rloop;
+                lowerName = imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].LowerCaseName;
+                folder = "";
+                if (lowerName.EndsWith(".dff") && settings.getValue("harvestModels") == "true" && Array.IndexOf(names, lowerName) != -1)
+                {
+                    folder = "dff";
+                }
+                else if (lowerName.EndsWith(".txd") && settings.getValue("harvestTextures") == "true" && Array.IndexOf(names, lowerName) != -1)
+                {
+                    folder = "txd";
+                }
+                else if (lowerName.EndsWith(".ifp") && settings.getValue("harvestAnimations") == "true" && Array.IndexOf(names, lowerName) != -1)
+                {
+                    folder = "ifp";
+                }
+                else if (lowerName.EndsWith(".col") && settings.getValue("hervestCols") == "true" && lowerName.StartsWith(ideName))
+                {
+                    folder = "col";
+                }
+
+                if (folder != "")
+                {
+                    outFolder = folderBrowserDialog1.SelectedPath;
+                    if (settings.getValue("createFolders") == "true")
+                    {
+                        outFolder = Path.Combine(outFolder, folder);
+                        Directory.CreateDirectory(outFolder);
+                    }
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(Path.Combine(outFolder, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].Name), rloop);
+                    if (settings.getValue("deleteWhenDone") == "true")
+                    {
+                        imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[rloop].Deleted = true;
+                    }
+                    counter++;
+                }
+            }
+
+            if (settings.getValue("deleteWhenDone") == "true")
+            {
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.rebuildDIR(counter);
+                imgArchives[archivesTabControl.SelectedIndex].populateList(true, 0);
+            }
+            if (settings.getValue("rebuildWhenDone") == "true")
+            {
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.rebuild(SBProgress);
+                imgArchives[archivesTabControl.SelectedIndex].populateList(true, 0);
+            }
+            SBProgress.Visible = false;
+            SBMain.Visible = true;
+            SBMain.Text = counter.ToString() + " " + language.getValue("0065");
+        }
+        /// <summary>
+        /// Adds every entry of another archive to the selected one, by way of the temp folder.
+        /// </summary>
+        private void mergeArchives()
+        {
+            if (archivesOpen() == false) { return; }
+
+            openFileDialog1.Filter = "IMG Archives|*.img";
+            openFileDialog1.FileName = "";
+            openFileDialog1.Multiselect = false;
+            DialogResult result = openFileDialog1.ShowDialog();
+            if (result != DialogResult.Cancel)
+            {
+                IMGArchive mergeArchive = new IMG.IMGFactory().createArchive(File.Exists(openFileDialog1.FileName.Replace(".img", ".dir")) ? 1 : 2, openFileDialog1.FileName);
+                string[] paths = new string[mergeArchive.Files.Length];
+
+                SBMain.Visible = false;
+                SBProgress.Visible = true;
+                SBProgress.Maximum = mergeArchive.Files.Length;
+                SB.Refresh();
+                for (int rloop = 0; rloop < mergeArchive.Files.Length; rloop++)
+                {
+                    SBProgress.Value = rloop;
+                    paths[rloop] = Application.StartupPath + "\\temp\\G-IMG\\" + mergeArchive.Files[rloop].Name;
+                    mergeArchive.extractFile(paths[rloop], rloop);
+                }
+                SBProgress.Visible = false;
+                SBMain.Visible = true;
+
+                if (addingScanToolStripMenuItem.Checked)
+                {
+                    paths = preformAddingScan(paths);
+                }
+
+                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(paths);
+                imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - paths.Length);
+                imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
+                SBMain.Text = mergeArchive.Files.Length.ToString() + " " + language.getValue("0064");
+            }
+            else
+            {
+                SBMain.Text = language.getValue("0408");
+            }
         }
     }
 }

@@ -1,0 +1,11 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace G_IMG
+{
+    // the column sorter an archive's list keeps (Archive.Sorter); nothing sorts with it yet
+    public class ListViewColumnSorter
+    {
+    }
+}
