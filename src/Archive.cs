@@ -263,6 +263,8 @@ namespace G_IMG
 
             // The old item has to be read before it is replaced so the stripe colour survives.
             listItem.BackColor = listView.Items[index].BackColor;
+            // The selection is carried over too, so a loop over SelectedItems sees every row.
+            listItem.Selected = listView.Items[index].Selected;
 
             listView.Items[index] = listItem;
         }

@@ -1,0 +1,70 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonTools;
+
+namespace G_IMG.Tests
+{
+    // starts the main window as the program does, with the settings a test needs
+    static class Program
+    {
+        public static string Config
+        {
+            get { return Path.Combine(Application.StartupPath, "config", "g-img.gsys"); }
+        }
+
+        /// <summary>
+        /// Starts with the default settings, changed by "key=value" pairs, and the archives as
+        /// command line arguments.
+        /// </summary>
+        public static frmMain Start(string[] settings, params string[] args)
+        {
+            // the test host runs from the SDK's folder: the program's files go beside it
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "language"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "language", "english.lng"), Path.Combine(Application.StartupPath, "language", "english.lng"), true);
+            if (File.Exists(Config))
+            {
+                File.Delete(Config);
+            }
+            new frmMain(new string[0]).Dispose();
+            settingsFile file = new settingsFile(Config);
+            file.setValue("showPreview", "false");
+            foreach (string setting in settings)
+            {
+                file.setValue(setting.Split('=')[0], setting.Substring(setting.IndexOf('=') + 1));
+            }
+            file.saveFile();
+            return new frmMain(args);
+        }
+
+        public static object Call(frmMain form, string method, params object[] args)
+        {
+            return typeof(frmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, args);
+        }
+
+        public static T Field<T>(frmMain form, string field)
+        {
+            return (T)typeof(frmMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        public static void Select(frmMain form, params int[] rows)
+        {
+            ListView list = form.IMGArchives[form.SelectedArchive].ListViewControl;
+            list.SelectedItems.Clear();
+            foreach (int row in rows)
+            {
+                list.Items[row].Selected = true;
+            }
+        }
+
+        /// <summary>
+        /// Drops the files on the selected archive's list, as a drag from the file manager does.
+        /// </summary>
+        public static void Drop(frmMain form, params string[] paths)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, paths);
+            form.listView_DragDrop(form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+        }
+    }
+}
