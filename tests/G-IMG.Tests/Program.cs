@@ -35,7 +35,10 @@ namespace G_IMG.Tests
                 file.setValue(setting.Split('=')[0], setting.Substring(setting.IndexOf('=') + 1));
             }
             file.saveFile();
-            return new frmMain(args);
+            // the lists keep a selection once they are on screen
+            frmMain form = new frmMain(args);
+            form.Show();
+            return form;
         }
 
         public static object Call(frmMain form, string method, params object[] args)
