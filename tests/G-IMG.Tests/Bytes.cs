@@ -28,7 +28,10 @@ namespace G_IMG.Tests
             return bytes;
         }
 
-        static byte[] padded(byte[] data)
+        /// <summary>
+        /// The data zero padded to whole 2048-byte sectors, as an entry holds it.
+        /// </summary>
+        public static byte[] Padded(byte[] data)
         {
             byte[] sectors = new byte[(data.Length + 2047) / 2048 * 2048];
             data.CopyTo(sectors, 0);
@@ -48,7 +51,7 @@ namespace G_IMG.Tests
                 int sector = 1;
                 foreach (Tuple<string, byte[]> entry in entries)
                 {
-                    int size = padded(entry.Item2).Length / 2048;
+                    int size = Padded(entry.Item2).Length / 2048;
                     writer.Write(sector);
                     writer.Write((ushort)size);
                     writer.Write((ushort)0);
@@ -58,7 +61,7 @@ namespace G_IMG.Tests
                 writer.Write(new byte[2048 - writer.BaseStream.Position]);
                 foreach (Tuple<string, byte[]> entry in entries)
                 {
-                    writer.Write(padded(entry.Item2));
+                    writer.Write(Padded(entry.Item2));
                 }
             }
             return path;
@@ -76,11 +79,25 @@ namespace G_IMG.Tests
                 foreach (Tuple<string, byte[]> entry in entries)
                 {
                     dir.Write((int)(img.BaseStream.Position / 2048));
-                    dir.Write(padded(entry.Item2).Length / 2048);
+                    dir.Write(Padded(entry.Item2).Length / 2048);
                     dir.Write(name24(entry.Item1));
-                    img.Write(padded(entry.Item2));
+                    img.Write(Padded(entry.Item2));
                 }
             }
+            return path;
+        }
+
+        public static byte[] Extract(IMG.IMGArchive archive, int index)
+        {
+            string file = Path.Combine(NewFolder(), "out");
+            archive.extractFile(file, index);
+            return File.ReadAllBytes(file);
+        }
+
+        public static string WriteFile(string folder, string name, byte[] data)
+        {
+            string path = Path.Combine(folder, name);
+            File.WriteAllBytes(path, data);
             return path;
         }
 

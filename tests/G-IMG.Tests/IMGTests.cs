@@ -8,27 +8,6 @@ namespace G_IMG.Tests
 {
     public class IMGTests
     {
-        static byte[] extract(IMGArchive archive, int index)
-        {
-            string file = Path.Combine(Bytes.NewFolder(), "out");
-            archive.extractFile(file, index);
-            return File.ReadAllBytes(file);
-        }
-
-        static byte[] padded(byte[] data)
-        {
-            byte[] sectors = new byte[(data.Length + 2047) / 2048 * 2048];
-            data.CopyTo(sectors, 0);
-            return sectors;
-        }
-
-        static string file(byte[] data)
-        {
-            string path = Path.Combine(Bytes.NewFolder(), "added.dff");
-            File.WriteAllBytes(path, data);
-            return path;
-        }
-
         [Fact]
         public void AGrowingVersion2DirectoryMovesTheDataItWouldCover()
         {
@@ -40,16 +19,16 @@ namespace G_IMG.Tests
             }
             string img = Bytes.Version2(Bytes.NewFolder(), "x.img", entries);
 
-            new IMGFactory().createArchive(2, img).addFile(new[] { file(Bytes.Data(100, 100)), file(Bytes.Data(100, 101)) });
+            new IMGFactory().createArchive(2, img).addFile(new[] { Bytes.WriteFile(Bytes.NewFolder(), "added.dff", Bytes.Data(100, 100)), Bytes.WriteFile(Bytes.NewFolder(), "added.dff", Bytes.Data(100, 101)) });
 
             IMGArchive archive = new IMGFactory().createArchive(2, img);
             Assert.Equal(65, archive.Files.Length);
             Assert.True(archive.Files[0].Offset >= 2);
             for (int i = 0; i < 63; i++)
             {
-                Assert.Equal(padded(entries[i].Item2), extract(archive, i));
+                Assert.Equal(Bytes.Padded(entries[i].Item2), Bytes.Extract(archive, i));
             }
-            Assert.Equal(padded(Bytes.Data(100, 101)), extract(archive, 64));
+            Assert.Equal(Bytes.Padded(Bytes.Data(100, 101)), Bytes.Extract(archive, 64));
         }
 
         [Fact]
@@ -58,14 +37,14 @@ namespace G_IMG.Tests
             string img = Bytes.Version1(Bytes.NewFolder(), "x.img", Bytes.Entry("a.dff", Bytes.Data(3000, 1)), Bytes.Entry("b.dff", Bytes.Data(100, 2)));
             IMGArchive archive = new IMGFactory().createArchive(1, img);
 
-            archive.replaceFile(0, file(Bytes.Data(2000, 3)));
+            archive.replaceFile(0, Bytes.WriteFile(Bytes.NewFolder(), "added.dff", Bytes.Data(2000, 3)));
             Assert.Equal(new[] { 0, 1 }, new[] { archive.Files[0].Offset, archive.Files[0].Size });
 
-            archive.replaceFile(1, file(Bytes.Data(5000, 4)));
+            archive.replaceFile(1, Bytes.WriteFile(Bytes.NewFolder(), "added.dff", Bytes.Data(5000, 4)));
             archive = new IMGFactory().createArchive(1, img);
             Assert.Equal(new[] { 3, 3 }, new[] { archive.Files[1].Offset, archive.Files[1].Size });
-            Assert.Equal(padded(Bytes.Data(2000, 3)), extract(archive, 0));
-            Assert.Equal(padded(Bytes.Data(5000, 4)), extract(archive, 1));
+            Assert.Equal(Bytes.Padded(Bytes.Data(2000, 3)), Bytes.Extract(archive, 0));
+            Assert.Equal(Bytes.Padded(Bytes.Data(5000, 4)), Bytes.Extract(archive, 1));
         }
 
         [Theory]
@@ -86,8 +65,8 @@ namespace G_IMG.Tests
             Assert.Equal(before - 3 * 2048, new FileInfo(img).Length);
             archive = new IMGFactory().createArchive(version, img);
             Assert.Equal(new[] { "b.txd", "c.col" }, new[] { archive.Files[0].Name, archive.Files[1].Name });
-            Assert.Equal(padded(entries[1].Item2), extract(archive, 0));
-            Assert.Equal(padded(entries[2].Item2), extract(archive, 1));
+            Assert.Equal(Bytes.Padded(entries[1].Item2), Bytes.Extract(archive, 0));
+            Assert.Equal(Bytes.Padded(entries[2].Item2), Bytes.Extract(archive, 1));
         }
 
         [Fact]
