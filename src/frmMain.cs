@@ -115,7 +115,7 @@ namespace G_IMG
                     string targetPath = entryPath(folderBrowserDialog1.SelectedPath, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index].Name);
                     if (targetPath == null) { continue; }
 
-                    if (pureExtract && imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".txd"))
+                    if (pureExtract && (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Text.ToLower().EndsWith(".txd")))
                     {
                         imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractPureFile(targetPath, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[rloop].Index);
                     }
@@ -144,7 +144,7 @@ namespace G_IMG
             DialogResult result = saveFileDialog1.ShowDialog();            
             if (result != DialogResult.Cancel)
             {
-                if (pureExtract && imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".txd"))
+                if (pureExtract && (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".dff") || imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Text.ToLower().EndsWith(".txd")))
                 {
                     imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractPureFile(saveFileDialog1.FileName, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[0].Index);
                 }

@@ -46,6 +46,7 @@ namespace G_IMG.Tests
             }
             using (frmMain form = new frmMain(new string[0]))
             {
+                form.Show();
                 Assert.Equal(77, form.Left);
                 Assert.Equal(66, form.Top);
                 Assert.Single(form.IMGArchives);
