@@ -7,22 +7,38 @@ namespace G_IMG
     // a ListView that shows EmptyMessage while it holds no items
     public class ExtListView : ListView
     {
-        private string emptyMessage = "";
+        private Label emptyLabel = new Label();
 
-        protected override void OnPaint(PaintEventArgs e)
+        public ExtListView()
         {
-            base.OnPaint(e);
-            if (this.Items.Count == 0)
+            emptyLabel.SetBounds(0, 24, this.Width, 40);
+            emptyLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            emptyLabel.TextAlign = ContentAlignment.MiddleCenter;
+            emptyLabel.BackColor = SystemColors.Window;
+            emptyLabel.ForeColor = SystemColors.GrayText;
+            this.Controls.Add(emptyLabel);
+        }
+
+        // showing the list, adding or clearing items lays it out again and repaints it (WM_PAINT)
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            emptyLabel.Visible = this.Items.Count == 0;
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F)
             {
-                TextRenderer.DrawText(e.Graphics, emptyMessage, this.Font, this.ClientRectangle, SystemColors.GrayText,
-                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+                emptyLabel.Visible = this.Items.Count == 0;
             }
         }
 
         public string EmptyMessage
         {
-            get { return emptyMessage; }
-            set { emptyMessage = value; this.Invalidate(); }
+            get { return emptyLabel.Text; }
+            set { emptyLabel.Text = value; }
         }
     }
 }
