@@ -890,21 +890,29 @@ namespace G_IMG
             {
                 settings.setValue("lastAdd", commonTools.getDirectoryFromPath(openFileDialog1.FileName));
 
-                string[] paths = openFileDialog1.FileNames;
-                if (addingScanToolStripMenuItem.Checked)
-                {
-                    paths = preformAddingScan(paths);
-                }
-
-                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(paths);
-                imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - paths.Length);
-                imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
-                SBMain.Text = openFileDialog1.FileNames.Length.ToString() + " " + language.getValue("0064");
+                addToArchive(openFileDialog1.FileNames);
             }
             else
             {
                 SBMain.Text = language.getValue("0400");
             }
+        }
+        /// <summary>
+        /// Adds the files to the selected archive as listView_DragDrop does once its paths are
+        /// ordered: the adding scan when it is on, then the new entries are listed.
+        /// </summary>
+        private void addToArchive(string[] paths)
+        {
+            int count = paths.Length;
+            if (addingScanToolStripMenuItem.Checked)
+            {
+                paths = preformAddingScan(paths);
+            }
+
+            imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(paths);
+            imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - paths.Length);
+            imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
+            SBMain.Text = count.ToString() + " " + language.getValue("0064");
         }
         /// <summary>
         /// Looks for each file's name in the selected archive. A name the archive already holds is
@@ -1041,16 +1049,8 @@ namespace G_IMG
         }
         private void lowercaseExtensions()
         {
-            if (imgArchives.Length == 0)
-            {
-                SBMain.Text = language.getValue("0072");
-                return;
-            }
-            if (imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count == 0)
-            {
-                SBMain.Text = language.getValue("0118");
-                return;
-            }
+            if (archivesOpen() == false) { return; }
+            if (filesSelected() == false) { return; }
 
             string[] parts;
             for (int rloop = 0; rloop < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; rloop++)
@@ -1332,15 +1332,7 @@ namespace G_IMG
                 SBProgress.Visible = false;
                 SBMain.Visible = true;
 
-                if (addingScanToolStripMenuItem.Checked)
-                {
-                    paths = preformAddingScan(paths);
-                }
-
-                imgArchives[archivesTabControl.SelectedIndex].IMGArchive.addFile(paths);
-                imgArchives[archivesTabControl.SelectedIndex].populateList(false, imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files.Length - paths.Length);
-                imgArchives[archivesTabControl.SelectedIndex].repaintDisplay();
-                SBMain.Text = mergeArchive.Files.Length.ToString() + " " + language.getValue("0064");
+                addToArchive(paths);
             }
             else
             {

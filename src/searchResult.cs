@@ -21,19 +21,16 @@ namespace G_IMG
         public int Archive
         {
             get { return archive; }
-            set { archive = value; }
         }
 
         public string Name
         {
             get { return name; }
-            set { name = value; }
         }
 
         public int Index
         {
             get { return index; }
-            set { index = value; }
         }
 
         #endregion

@@ -2,7 +2,6 @@
 // Nothing is drawn; a texture keeps one writable byte buffer per mip level.
 using System;
 using System.Drawing;
-using System.IO;
 
 namespace Microsoft.DirectX.Direct3D
 {
@@ -63,38 +62,14 @@ namespace Microsoft.DirectX.Direct3D
     public class Texture : IDisposable
     {
         private Device device;
-        private int width;
-        private int height;
         private Format format;
         private GraphicsStream[] levels;
 
         public Texture(Device device, int width, int height, int numLevels, Usage usage, Format format, Pool pool)
         {
             this.device = device;
-            this.width = width;
-            this.height = height;
             this.format = format;
-
-            // 0 levels means a full mip chain down to 1x1, as in Direct3D.
-            if (numLevels <= 0)
-            {
-                numLevels = 1;
-                for (int size = Math.Max(width, height); size > 1; size /= 2)
-                {
-                    numLevels++;
-                }
-            }
             levels = new GraphicsStream[numLevels];
-        }
-
-        public int Width
-        {
-            get { return width; }
-        }
-
-        public int Height
-        {
-            get { return height; }
         }
 
         public Format Format
@@ -102,29 +77,15 @@ namespace Microsoft.DirectX.Direct3D
             get { return format; }
         }
 
-        public int LevelCount
-        {
-            get { return levels.Length; }
-        }
-
-        // The stream is the level's own buffer, positioned at its start. If the caller closed it
-        // after the last lock, a fresh one is made holding the same bytes.
+        // The stream is the level's own buffer, positioned at its start.
         public GraphicsStream LockRectangle(int level, LockFlags flags)
         {
-            GraphicsStream stream = levels[level];
-            if (stream == null)
+            if (levels[level] == null)
             {
-                stream = new GraphicsStream();
+                levels[level] = new GraphicsStream();
             }
-            else if (!stream.CanWrite)
-            {
-                byte[] kept = stream.ToArray();
-                stream = new GraphicsStream();
-                stream.Write(kept, 0, kept.Length);
-            }
-            stream.Position = 0;
-            levels[level] = stream;
-            return stream;
+            levels[level].Position = 0;
+            return levels[level];
         }
 
         // The bytes already live in the level's buffer, so there is nothing to copy back.
@@ -143,11 +104,6 @@ namespace Microsoft.DirectX.Direct3D
     {
         public static Texture FromFile(Device device, string srcFile)
         {
-            if (!File.Exists(srcFile))
-            {
-                throw new FileNotFoundException("Texture file not found.", srcFile);
-            }
-
             using (Image image = Image.FromFile(srcFile))
             {
                 return new Texture(device, image.Width, image.Height, 1, Usage.None, Format.A8R8G8B8, Pool.Managed);

@@ -32,11 +32,6 @@ namespace Microsoft.DirectX.Direct3D
             this.adapters = adapters;
         }
 
-        public int Count
-        {
-            get { return adapters.Length; }
-        }
-
         public AdapterInformation this[int index]
         {
             get { return adapters[index]; }

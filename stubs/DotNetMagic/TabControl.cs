@@ -40,14 +40,6 @@ namespace Crownwood.DotNetMagic.Controls
             // The first page added becomes the selected one; later pages start hidden.
             public void Add(TabPage page)
             {
-                if (page == null)
-                {
-                    throw new ArgumentNullException("page");
-                }
-                if (pages.Contains(page))
-                {
-                    return;
-                }
                 page.owner = owner;
                 page.Visible = false;
                 page.Dock = DockStyle.Fill;
@@ -100,10 +92,6 @@ namespace Crownwood.DotNetMagic.Controls
             get { return selectedIndex; }
             set
             {
-                if (value < -1 || value >= tabPages.Count)
-                {
-                    throw new ArgumentOutOfRangeException("value");
-                }
                 if (value != selectedIndex)
                 {
                     setSelection(value, selectedIndex >= 0 ? tabPages[selectedIndex] : null);
@@ -114,7 +102,7 @@ namespace Crownwood.DotNetMagic.Controls
         public VisualStyle Style
         {
             get { return style; }
-            set { style = value; Invalidate(); }
+            set { style = value; }
         }
 
         public bool ShowDropSelect
@@ -185,26 +173,11 @@ namespace Crownwood.DotNetMagic.Controls
             return -1;
         }
 
-        private Color stripColor()
-        {
-            switch (style)
-            {
-                case VisualStyle.Office2007Blue: return Color.FromArgb(191, 219, 255);
-                case VisualStyle.Office2007Silver: return Color.FromArgb(208, 212, 221);
-                case VisualStyle.Office2007Black: return Color.FromArgb(120, 120, 120);
-                case VisualStyle.Office2003: return Color.FromArgb(158, 190, 245);
-                default: return SystemColors.Control;
-            }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             g.Clear(BackColor);
-            using (SolidBrush strip = new SolidBrush(stripColor()))
-            {
-                g.FillRectangle(strip, 0, 0, Width, stripHeight);
-            }
+            g.FillRectangle(SystemBrushes.Control, 0, 0, Width, stripHeight);
             g.DrawLine(SystemPens.ControlDark, 0, stripHeight - 1, Width, stripHeight - 1);
 
             TextFormatFlags flags = TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter |
@@ -256,22 +229,6 @@ namespace Crownwood.DotNetMagic.Controls
                 hoverIndex = index;
                 toolTip.SetToolTip(this, index >= 0 ? tabPages[index].ToolTip : null);
             }
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            hoverIndex = -1;
-            toolTip.SetToolTip(this, null);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                toolTip.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }
