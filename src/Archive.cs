@@ -62,8 +62,8 @@ namespace G_IMG
             listView.View = View.Details;
 
             // The column set depends on the showOffset setting at construction time; populateList
-            // and repaintItem read the setting again, so changing it without rebuilding the
-            // columns puts subitems under the wrong headers.
+            // and repaintItem follow the column set, so the setting applies to archives opened
+            // after it changes.
             if (parentForm.settings.getValue("showOffset") == "true")
             {
                 listView.Columns.Add("name", parentForm.language.getValue("0082"), 180);
@@ -117,7 +117,7 @@ namespace G_IMG
             }
 
             bool showOffset = false;
-            if (parentForm.settings.getValue("showOffset") == "true")
+            if (listView.Columns.Count == 3)
             {
                 showOffset = true;
             }
@@ -212,7 +212,7 @@ namespace G_IMG
         public void repaintItem(int index)
         {
             bool showOffset = false;
-            if (parentForm.settings.getValue("showOffset") == "true")
+            if (listView.Columns.Count == 3)
             {
                 showOffset = true;
             }

@@ -344,9 +344,9 @@ namespace G_IMG
             {
                 fi.Delete();
             }
-            if (Directory.Exists(Application.StartupPath + @"\temp\g-img\"))
+            if (Directory.Exists(Application.StartupPath + @"\temp\G-IMG\"))
             {
-                DirectoryInfo dirInfo2 = new DirectoryInfo(Application.StartupPath + @"\temp\g-img\");
+                DirectoryInfo dirInfo2 = new DirectoryInfo(Application.StartupPath + @"\temp\G-IMG\");
                 foreach (FileInfo fi2 in dirInfo2.GetFiles("*.*"))
                 {
                     fi2.Delete();
@@ -509,6 +509,7 @@ namespace G_IMG
             }
             if (goAhead)
             {
+                this.unflagAll();
                 this.SBMain.Visible = false;
                 this.SBProgress.Visible = true;
                 this.SBProgress.Maximum = imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count;

@@ -463,8 +463,7 @@ namespace G_IMG
             // Convert.ToInt32 throws if the stored text is not a number.
             Color setColorOne = Color.FromArgb(Convert.ToInt32(settings.getValue("color1")));
             colorDialog1.Color = setColorOne;
-            colorDialog1.ShowDialog();
-            // The dialog's colour is read back whatever button closed it.
+            if (colorDialog1.ShowDialog() != DialogResult.OK) { return; }
             setColorOne = colorDialog1.Color;
 
             settings.setValue("color1", setColorOne.ToArgb().ToString());
@@ -476,7 +475,7 @@ namespace G_IMG
         {
             Color setColorTwo = Color.FromArgb(Convert.ToInt32(settings.getValue("color2")));
             colorDialog1.Color = setColorTwo;
-            colorDialog1.ShowDialog();
+            if (colorDialog1.ShowDialog() != DialogResult.OK) { return; }
             setColorTwo = colorDialog1.Color;
 
             settings.setValue("color2", setColorTwo.ToArgb().ToString());

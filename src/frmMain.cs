@@ -435,10 +435,10 @@ namespace G_IMG
                 for (int rloop = 0; rloop < imgArchives.Length; rloop++)
                 {
                     imgArchives[rloop].ListViewControl.EmptyMessage = previewListView.EmptyMessage;
-                    imgArchives[rloop].ListViewControl.Columns[0].Text = language.getValue("0000");
-                    // Column 1 shows offsets or sizes depending on the offsets option. A third
-                    // column, when present, always takes the size label.
-                    if (showFileOffsetsToolStripMenuItem.Checked)
+                    imgArchives[rloop].ListViewControl.Columns[0].Text = language.getValue("0082");
+                    // Column 1 shows offsets when the list was made with three columns, else sizes.
+                    // A third column, when present, always takes the size label.
+                    if (imgArchives[rloop].ListViewControl.Columns.Count == 3)
                     {
                         imgArchives[rloop].ListViewControl.Columns[1].Text = language.getValue("0128");
                     }
@@ -675,7 +675,7 @@ namespace G_IMG
             }
 
             // In Windows Forms KeyState bit 4 is Shift and bit 8 is Ctrl. Shift asks for a move
-            // and Ctrl for a copy, and with no key a move is chosen when it is allowed.
+            // and Ctrl for a copy, and with no key a move is chosen when it is allowed, else a copy.
             if ((((e.KeyState & 4) == 4) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)))
                 e.Effect = DragDropEffects.Move;
             else if ((((e.KeyState & 8) == 8) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)))
@@ -683,7 +683,7 @@ namespace G_IMG
             else if ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                 e.Effect = DragDropEffects.Move;
             else
-                e.Effect = DragDropEffects.None;
+                e.Effect = e.AllowedEffect & DragDropEffects.Copy;
         }
 
         public void listView_DragDrop(object sender, DragEventArgs e)
@@ -701,7 +701,7 @@ namespace G_IMG
                 // Files under the startup temp folder are the ones GetSelection extracted to drag
                 // out of the list. Skipping them stops dragging an entry back onto the list from
                 // adding it again.
-                if (path.StartsWith(Application.StartupPath + "\\temp") == false)
+                if (path.StartsWith(Path.Combine(Application.StartupPath, "temp")) == false)
                 {
                     // Dropped .img files are opened as new archives rather than added as entries.
                     if (path.ToLower().EndsWith(".img"))

@@ -62,12 +62,17 @@ namespace G_IMG.Tests
         }
 
         /// <summary>
-        /// Drops the files on the selected archive's list, as a drag from the file manager does.
+        /// Drags the files over the selected archive's list and drops them where the list lets
+        /// them, as Mono's drag from the file manager does: a copy, with no key held.
         /// </summary>
         public static void Drop(frmMain form, params string[] paths)
         {
-            DataObject data = new DataObject(DataFormats.FileDrop, paths);
-            form.listView_DragDrop(form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            DragEventArgs drag = new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None);
+            form.listView_DragOver(form, drag);
+            if (drag.Effect != DragDropEffects.None)
+            {
+                form.listView_DragDrop(form, drag);
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -38,12 +39,17 @@ namespace G_IMG.Tests
             string folder = Bytes.NewFolder();
             string img = Bytes.Version1(folder, "gta3.img", Bytes.Entry("a.dff", Bytes.Data(10, 1)));
 
+            // a copy that Tools > Merge archives extracted
+            string copy = Path.Combine(Application.StartupPath, "temp", "G-IMG", "merged.dff");
+
             using (frmMain form = Program.Start(new string[0], img))
             {
+                File.WriteAllBytes(copy, new byte[1]);
                 form.Left = 77;
                 form.Top = 66;
                 typeof(Form).GetMethod("OnClosing", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new CancelEventArgs() });
             }
+            Assert.False(File.Exists(copy));
             using (frmMain form = new frmMain(new string[0]))
             {
                 form.Show();
@@ -58,12 +64,46 @@ namespace G_IMG.Tests
         [Fact]
         public void APickedLanguageIsSavedAsItsFileName()
         {
-            using (frmMain form = Program.Start(new string[0]))
+            string img = Bytes.Version2(Bytes.NewFolder(), "x.img");
+
+            using (frmMain form = Program.Start(new string[0], img))
             {
+                Program.Call(form, "showFileOffsetsToolStripMenuItem_Click", null, EventArgs.Empty);
                 ToolStripMenuItem languages = Program.Field<ToolStripMenuItem>(form, "languageToolStripMenuItem");
                 Assert.Equal("English", languages.DropDownItems[0].Text);
                 languages.DropDownItems[0].PerformClick();
                 Assert.Equal("english.lng", form.Settings.getValue("language"));
+                // the open list keeps its headers
+                ListView list = form.IMGArchives[0].ListViewControl;
+                Assert.Equal(new[] { "Name", "Offset", "Size" }, new[] { list.Columns[0].Text, list.Columns[1].Text, list.Columns[2].Text });
+            }
+        }
+
+        [Fact]
+        public void CancellingTheColourDialogKeepsTheColour()
+        {
+            using (frmMain form = Program.Start(new string[0]))
+            {
+                ColorDialog dialog = Program.Field<ColorDialog>(form, "colorDialog1");
+                Timer timer = new Timer();
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    // a colour is picked, then the dialog is cancelled
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form)
+                        {
+                            timer.Stop();
+                            dialog.Color = Color.Red;
+                            open.Close();
+                            break;
+                        }
+                    }
+                };
+                timer.Start();
+                Program.Call(form, "lineColorOneToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("-1", form.Settings.getValue("color1"));
             }
         }
 
