@@ -700,8 +700,9 @@ namespace G_IMG
             {
                 // Files under the startup temp folder are the ones GetSelection extracted to drag
                 // out of the list. Skipping them stops dragging an entry back onto the list from
-                // adding it again.
-                if (path.StartsWith(Path.Combine(Application.StartupPath, "temp")) == false)
+                // adding it again. Mono hands such a path back with '/' when the drag went through
+                // X, and as it was made otherwise, so both are compared with '/'.
+                if (path.Replace('\\', '/').StartsWith((Application.StartupPath + "\\temp").Replace('\\', '/')) == false)
                 {
                     // Dropped .img files are opened as new archives rather than added as entries.
                     if (path.ToLower().EndsWith(".img"))
