@@ -42,7 +42,7 @@ namespace G_IMG
             {
                 // A sibling ".dir" file selects the version 1 factory path; without one the file
                 // is treated as version 2 and isVer2 is set.
-                if (File.Exists(sourceFile.Replace(".img", ".dir")))
+                if (File.Exists(Path.ChangeExtension(sourceFile, ".dir")))
                 {
                     archive = imgFactory.createArchive(1, sourceFile);
                 }
@@ -307,10 +307,10 @@ namespace G_IMG
         /// </summary>
         private void checkAttribs(string sourceFile)
         {
-            if (File.Exists(sourceFile.Replace(".img", ".dir")))
+            if (File.Exists(Path.ChangeExtension(sourceFile, ".dir")))
             {
                 FileInfo imgInfo = new FileInfo(sourceFile);
-                FileInfo dirInfo = new FileInfo(sourceFile.Replace(".img", ".dir"));
+                FileInfo dirInfo = new FileInfo(Path.ChangeExtension(sourceFile, ".dir"));
 
                 if (imgInfo.IsReadOnly || dirInfo.IsReadOnly)
                 {

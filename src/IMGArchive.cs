@@ -21,7 +21,7 @@ namespace IMG
         {
             this.version = version;
             this.imgFile = file;
-            this.dirFile = file.Replace(".img", ".dir");
+            this.dirFile = Path.ChangeExtension(file, ".dir");
             readDIR();
         }
 

@@ -342,14 +342,15 @@ namespace G_IMG
             DirectoryInfo dirInfo = new DirectoryInfo(Application.StartupPath + @"\temp\");
             foreach (FileInfo fi in dirInfo.GetFiles("*.*"))
             {
-                fi.Delete();
+                // a file still open in its viewer stays until a later close
+                try { fi.Delete(); } catch (IOException) { }
             }
             if (Directory.Exists(Application.StartupPath + @"\temp\G-IMG\"))
             {
                 DirectoryInfo dirInfo2 = new DirectoryInfo(Application.StartupPath + @"\temp\G-IMG\");
                 foreach (FileInfo fi2 in dirInfo2.GetFiles("*.*"))
                 {
-                    fi2.Delete();
+                    try { fi2.Delete(); } catch (IOException) { }
                 }
             }
         }
@@ -570,20 +571,20 @@ namespace G_IMG
                     imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Text = rw.FileName;
                     counter++;
                 }
+                rw.Dispose();
             }
-            rw.Dispose();
             imgArchives[archivesTabControl.SelectedIndex].IMGArchive.saveDIR();
             SBMain.Text = counter.ToString() + " " + language.getValue("0071");
         }
 
         private void selectFiles(string extension)
         {
-            updatePreview = false;
             if (imgArchives.Length == 0)
             {
                 SBMain.Text = language.getValue("0072");
                 return;
             }
+            updatePreview = false;
 
             if (extension != "rape_crater")
             {
@@ -673,7 +674,7 @@ namespace G_IMG
                 {
                     BinaryWriter writer1 = new BinaryWriter(File.Create(this.saveFileDialog1.FileName));
                     writer1.Close();
-                    string dirFile = this.saveFileDialog1.FileName.Replace(".img", ".dir");
+                    string dirFile = Path.ChangeExtension(this.saveFileDialog1.FileName, ".dir");
                     writer1 = new BinaryWriter(File.Create(dirFile));
                     writer1.Close();
 
@@ -751,10 +752,12 @@ namespace G_IMG
             {
                 for (int i = 0; i < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems.Count; i++)
                 {
-                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile((Application.StartupPath + @"\temp\") + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Index].Name, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Index);
+                    string targetPath = entryPath(Application.StartupPath + "\\temp", imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Index].Name);
+                    if (targetPath == null) { continue; }
+                    imgArchives[archivesTabControl.SelectedIndex].IMGArchive.extractFile(targetPath, imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Index);
                     try
                     {
-                        System.Diagnostics.Process.Start((Application.StartupPath + @"\temp\") + imgArchives[archivesTabControl.SelectedIndex].IMGArchive.Files[imgArchives[archivesTabControl.SelectedIndex].ListViewControl.SelectedItems[i].Index].Name);
+                        System.Diagnostics.Process.Start(targetPath);
                     }
                     catch (System.ComponentModel.Win32Exception)
                     {

@@ -50,6 +50,7 @@ namespace G_IMG
         private string debugMessages = "-- 3D Engine messages --\r\n";
         private string infoMessage = "zalbenex loves pudding";
         private bool windowed = true;
+        private bool deviceLost = false;
         #endregion
 
         /// <summary>
@@ -113,8 +114,8 @@ namespace G_IMG
 
             // define viewport
             Viewport v = new Viewport();
-            v.MinZ = 1.0f;  // values that defines the nearest and farthest objects allowed to be displayed
-            v.MaxZ = 1000.0f;
+            v.MinZ = 0.0f;  // values that defines the nearest and farthest objects allowed to be displayed
+            v.MaxZ = 1.0f;
             v.X = v.Y = 0; // desired position to viewport
             v.Width = presentParameters.BackBufferWidth; // width in pixels of viewport
             v.Height = presentParameters.BackBufferHeight; // height in pixels
@@ -174,6 +175,9 @@ namespace G_IMG
                 return false;
             }
 
+            // the depth buffer in the format chosen above is made with the device
+            presentParameters.EnableAutoDepthStencil = true;
+
             // number of back buffers for the device
             presentParameters.BackBufferCount = 1;
 
@@ -206,11 +210,16 @@ namespace G_IMG
 
         #region IDisposable
         /// <summary>
-        /// Only the device is released; calling this more than once is harmless because device is
-        /// set to null.
+        /// The font and the device are released; calling this more than once is harmless because
+        /// both are set to null.
         /// </summary>
         public void Dispose()
         {
+            if (font != null)
+            {
+                font.Dispose();
+                font = null;
+            }
             if (device != null)
             {
                 device.Dispose();
@@ -230,8 +239,22 @@ namespace G_IMG
                 return;
             }
 
-            // Only the colour target is cleared; the depth value 1.0 is passed but not used.
-            device.Clear(ClearFlags.Target, System.Drawing.Color.SlateGray, 1.0f, 0);
+            // A lost device is reset once it can be; until then nothing is drawn.
+            if (deviceLost)
+            {
+                try
+                {
+                    device.Reset(new PresentParameters[] { presentParameters });
+                    deviceLost = false;
+                }
+                catch (DeviceLostException)
+                {
+                    return;
+                }
+            }
+
+            // The colour target is cleared, and the depth buffer to 1.0.
+            device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, System.Drawing.Color.SlateGray, 1.0f, 0);
             device.BeginScene();
 
             if (OnRender != null)
@@ -243,25 +266,33 @@ namespace G_IMG
             font.DrawText(null, infoMessage, xPos, yPos , System.Drawing.Color.Snow);
 
             device.EndScene();
-            device.Present();
+            try
+            {
+                device.Present();
+            }
+            catch (DeviceLostException)
+            {
+                deviceLost = true;
+            }
         }
 
         private void parent_Resize(object sender, EventArgs e)
         {
-            if (device == null)
+            // A minimised control reports a zero size; the device keeps its size until it is shown
+            // again.
+            if (device == null || (sender as Control).ClientSize.Width == 0 || (sender as Control).ClientSize.Height == 0)
             {
                 return;
             }
 
-            // Uses the new client size; a minimised control can report zero, which goes straight
-            // into the reset parameters.
+            // Uses the new client size.
             presentParameters.BackBufferWidth = (sender as Control).ClientSize.Width;
             presentParameters.BackBufferHeight = (sender as Control).ClientSize.Height;
 
             // define viewport
             Viewport v = new Viewport();
-            v.MinZ = 1.0f;  // values that defines the nearest and farthest objects allowed to be displayed
-            v.MaxZ = 1000.0f;
+            v.MinZ = 0.0f;  // values that defines the nearest and farthest objects allowed to be displayed
+            v.MaxZ = 1.0f;
             v.X = v.Y = 0; // desired position to viewport
             v.Width = presentParameters.BackBufferWidth; // width in pixels of viewport
             v.Height = presentParameters.BackBufferHeight; // height in pixels

@@ -184,10 +184,10 @@ namespace G_IMG
             {
                 lastPath = "";
                 MessageBox.Show(language.getValue("0122") + "\r\n" + language.getValue("0123"), language.getValue("0124"), MessageBoxButtons.OK, MessageBoxIcon.Information);
-                folderBrowserDialog1.ShowDialog();
-                // An empty selection leaves lastPath empty, so nothing is extracted and the cancel
-                // message is shown.
-                if (folderBrowserDialog1.SelectedPath != "")
+                DialogResult picked = folderBrowserDialog1.ShowDialog();
+                // A cancelled or empty selection leaves lastPath empty, so nothing is extracted and
+                // the cancel message is shown.
+                if (picked != DialogResult.Cancel && folderBrowserDialog1.SelectedPath != "")
                 {
                     lastPath = folderBrowserDialog1.SelectedPath;
                     settings.setValue("lastExtractPath", folderBrowserDialog1.SelectedPath);
@@ -251,9 +251,10 @@ namespace G_IMG
             {
                 file = new StreamReader(lang.FullName);
                 line = file.ReadLine();
-                // Only parts[1] is read, so a first line with no '=' throws here. The catch below
-                // covers the second line only.
-                parts = line.Split('=');
+                // A file whose first line has no '=' is skipped. The catch below covers the second
+                // line, which may also be missing.
+                parts = (line ?? "").Split('=');
+                if (parts.Length < 2) { file.Close(); continue; }
                 langItem = new ToolStripMenuItem(parts[1]);
 
                 // The array grows by one slot per language file, keeping lngFiles in the same
@@ -262,10 +263,10 @@ namespace G_IMG
                 lngFiles[lngFiles.Length - 1] = new lngFileRef(parts[1], lang.FullName);
 
                 line = file.ReadLine();
-                parts = line.Split('=');
+                parts = (line ?? "").Split('=');
 
-                // An icon is set only if the named file exists under language\icons. A second line
-                // with no '=' just leaves the item without an icon.
+                // An icon is set only if the named file exists under language\icons. A missing second
+                // line, or one with no '=', just leaves the item without an icon.
                 try
                 {
                     if (File.Exists(Application.StartupPath + "\\language\\icons\\" + parts[1]))
@@ -1081,9 +1082,9 @@ namespace G_IMG
             // As Archive.checkAttribs does when the user agrees: the .img, and the .dir beside it
             // when there is one, are set back to Normal.
             File.SetAttributes(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile, FileAttributes.Normal);
-            if (File.Exists(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile.Replace(".img", ".dir")))
+            if (File.Exists(Path.ChangeExtension(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile, ".dir")))
             {
-                File.SetAttributes(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile.Replace(".img", ".dir"), FileAttributes.Normal);
+                File.SetAttributes(Path.ChangeExtension(imgArchives[archivesTabControl.SelectedIndex].IMGArchive.IMGFile, ".dir"), FileAttributes.Normal);
             }
             imgArchives[archivesTabControl.SelectedIndex].ReadOnly = false;
         }
@@ -1317,7 +1318,7 @@ namespace G_IMG
             DialogResult result = openFileDialog1.ShowDialog();
             if (result != DialogResult.Cancel)
             {
-                IMGArchive mergeArchive = new IMG.IMGFactory().createArchive(File.Exists(openFileDialog1.FileName.Replace(".img", ".dir")) ? 1 : 2, openFileDialog1.FileName);
+                IMGArchive mergeArchive = new IMG.IMGFactory().createArchive(File.Exists(Path.ChangeExtension(openFileDialog1.FileName, ".dir")) ? 1 : 2, openFileDialog1.FileName);
                 string[] paths = new string[mergeArchive.Files.Length];
 
                 SBMain.Visible = false;

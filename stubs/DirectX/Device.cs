@@ -1,4 +1,4 @@
-// Stand-in for Managed DirectX (Microsoft.DirectX.Direct3D): Device, PresentParameters and Viewport.
+// Stand-in for Managed DirectX (Microsoft.DirectX.Direct3D): Device, PresentParameters, Viewport and DeviceLostException.
 // The device keeps what it is given; Clear, BeginScene, EndScene and Present draw nothing.
 using System;
 using System.Drawing;
@@ -8,6 +8,7 @@ namespace Microsoft.DirectX.Direct3D
 {
     public class PresentParameters
     {
+        public bool EnableAutoDepthStencil { get; set; }
         public DepthFormat AutoDepthStencilFormat { get; set; }
         public int BackBufferCount { get; set; }
         public Format BackBufferFormat { get; set; }
@@ -26,6 +27,11 @@ namespace Microsoft.DirectX.Direct3D
         public int Height;
         public float MinZ;
         public float MaxZ;
+    }
+
+    // Thrown by Present and Reset while the device is lost; this device is never lost.
+    public class DeviceLostException : Exception
+    {
     }
 
     public class Device : IDisposable

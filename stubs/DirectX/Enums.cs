@@ -42,7 +42,7 @@ namespace Microsoft.DirectX.Direct3D
     public enum PresentInterval { Default = 0 }
 
     [Flags]
-    public enum ClearFlags { Target = 1 }
+    public enum ClearFlags { Target = 1, ZBuffer = 2 }
 
     [Flags]
     public enum SpriteFlags { None = 0, AlphaBlend = 16 }

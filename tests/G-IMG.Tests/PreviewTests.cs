@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.DirectX.Direct3D;
 using TXD;
@@ -31,6 +33,24 @@ namespace G_IMG.Tests
                 Program.Select(form, 2);
                 Assert.Single(preview.Items);
                 Assert.Equal("glass", preview.Items[0].Text);
+            }
+        }
+
+        [Fact]
+        public void ThePreviewHasADepthBufferAndKeepsItsSizeWithNoRoom()
+        {
+            using (frmMain form = Program.Start(new string[0]))
+            {
+                SimpleRenderer renderer = Program.Field<SimpleRenderer>(form, "renderer");
+                Viewport viewport = renderer.Device.Viewport;
+                Assert.Equal(new[] { 0f, 1f }, new[] { viewport.MinZ, viewport.MaxZ });
+                Assert.True(((PresentParameters)typeof(SimpleRenderer).GetField("presentParameters", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(renderer)).EnableAutoDepthStencil);
+
+                // a minimised window leaves the preview no room, as Windows gives it
+                PictureBox box = Program.Field<PictureBox>(form, "renderBox");
+                box.Dock = DockStyle.None;
+                box.Size = Size.Empty;
+                Assert.Equal(viewport.Width, renderer.Device.Viewport.Width);
             }
         }
 

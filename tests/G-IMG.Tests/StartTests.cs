@@ -12,11 +12,13 @@ namespace G_IMG.Tests
     [Collection("main window")]
     public class StartTests
     {
-        [Fact]
-        public void StartListsTheArchiveNamedOnTheCommandLine()
+        [Theory]
+        [InlineData("Cars.img")]
+        [InlineData("CARS.IMG")]
+        public void StartListsTheArchiveNamedOnTheCommandLine(string name)
         {
             string folder = Bytes.NewFolder();
-            string img = Bytes.Version2(folder, "Cars.img", Bytes.Entry("car.dff", Bytes.Data(3000, 1)), Bytes.Entry("car.txd", Bytes.Data(100, 2)));
+            string img = Bytes.Version2(folder, name, Bytes.Entry("car.dff", Bytes.Data(3000, 1)), Bytes.Entry("car.txd", Bytes.Data(100, 2)));
 
             using (frmMain form = Program.Start(new string[0], img))
             {
@@ -76,6 +78,26 @@ namespace G_IMG.Tests
                 // the open list keeps its headers
                 ListView list = form.IMGArchives[0].ListViewControl;
                 Assert.Equal(new[] { "Name", "Offset", "Size" }, new[] { list.Columns[0].Text, list.Columns[1].Text, list.Columns[2].Text });
+            }
+        }
+
+        [Fact]
+        public void ALanguageFileWithoutAnIconLineIsListed()
+        {
+            string file = Path.Combine(Application.StartupPath, "language", "short.lng");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllText(file, "lang=Short\r\n");
+            try
+            {
+                using (frmMain form = Program.Start(new string[0]))
+                {
+                    ToolStripMenuItem languages = Program.Field<ToolStripMenuItem>(form, "languageToolStripMenuItem");
+                    Assert.Contains("Short", new[] { languages.DropDownItems[0].Text, languages.DropDownItems[1].Text });
+                }
+            }
+            finally
+            {
+                File.Delete(file);
             }
         }
 
