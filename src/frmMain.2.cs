@@ -214,6 +214,7 @@ namespace G_IMG
         private void filesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Selects every entry in the current tab's list.
+            if (archivesOpen() == false) { return; }
             for (int i = 0; i < imgArchives[archivesTabControl.SelectedIndex].ListViewControl.Items.Count; i++)
             {
                 imgArchives[archivesTabControl.SelectedIndex].ListViewControl.Items[i].Selected = true;
@@ -302,6 +303,7 @@ namespace G_IMG
             // with message 0118. Otherwise the flagged entries become the selection first, because
             // extractFiles works on the selection. The three handlers below follow the same
             // pattern.
+            if (archivesOpen() == false) { return; }
             if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null || imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length == 0)
             {
                 SBMain.Text = language.getValue("0118");
@@ -318,6 +320,7 @@ namespace G_IMG
 
         private void quickExtractToolStripMenuItem2_Click(object sender, EventArgs e)
         {
+            if (archivesOpen() == false) { return; }
             if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null || imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length == 0)
             {
                 SBMain.Text = language.getValue("0118");
@@ -332,6 +335,7 @@ namespace G_IMG
 
         private void deleteToolStripMenuItem2_Click(object sender, EventArgs e)
         {
+            if (archivesOpen() == false) { return; }
             if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null || imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length == 0)
             {
                 SBMain.Text = language.getValue("0118");
@@ -346,6 +350,7 @@ namespace G_IMG
 
         private void viewToolStripMenuItem2_Click(object sender, EventArgs e)
         {
+            if (archivesOpen() == false) { return; }
             if (imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes == null || imgArchives[archivesTabControl.SelectedIndex].FlagsIndexes.Length == 0)
             {
                 SBMain.Text = language.getValue("0118");

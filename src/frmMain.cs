@@ -102,7 +102,7 @@ namespace G_IMG
             // is stored again after extraction.
             folderBrowserDialog1.SelectedPath = settings.getValue("lastExtractPath");
             DialogResult result = folderBrowserDialog1.ShowDialog();
-            if (result != DialogResult.Cancel)
+            if (result != DialogResult.Cancel && folderBrowserDialog1.SelectedPath != "")
             {
                 SBMain.Visible = false;
                 SBProgress.Visible = true;

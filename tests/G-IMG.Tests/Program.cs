@@ -51,6 +51,28 @@ namespace G_IMG.Tests
             return (T)typeof(frmMain).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
+        /// <summary>
+        /// Answers each window that opens over the main one while that is open.
+        /// </summary>
+        public static void Answer(frmMain form, Action<Form> answer)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != form)
+                    {
+                        answer(open);
+                        break;
+                    }
+                }
+            };
+            form.Disposed += delegate { timer.Stop(); };
+            timer.Start();
+        }
+
         public static void Select(frmMain form, params int[] rows)
         {
             ListView list = form.IMGArchives[form.SelectedArchive].ListViewControl;

@@ -107,23 +107,12 @@ namespace G_IMG.Tests
             using (frmMain form = Program.Start(new string[0]))
             {
                 ColorDialog dialog = Program.Field<ColorDialog>(form, "colorDialog1");
-                Timer timer = new Timer();
-                timer.Interval = 100;
-                timer.Tick += delegate
+                // a colour is picked, then the dialog is cancelled
+                Program.Answer(form, open =>
                 {
-                    // a colour is picked, then the dialog is cancelled
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open != form)
-                        {
-                            timer.Stop();
-                            dialog.Color = Color.Red;
-                            open.Close();
-                            break;
-                        }
-                    }
-                };
-                timer.Start();
+                    dialog.Color = Color.Red;
+                    open.Close();
+                });
                 Program.Call(form, "lineColorOneToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal("-1", form.Settings.getValue("color1"));
             }
