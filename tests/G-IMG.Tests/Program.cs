@@ -4,6 +4,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonTools;
 
+// Mono's windows and controls are not made for several threads at once: the tests run one by one
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace G_IMG.Tests
 {
     // starts the main window as the program does, with the settings a test needs
