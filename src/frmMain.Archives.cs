@@ -101,11 +101,11 @@ namespace G_IMG
             this.sprite.Begin(SpriteFlags.AlphaBlend);
             if ((this.txdArchive != null) && (this.txdArchive.Textures != null) && (this.txdArchive.Textures.Length != 0) && (this.txdArchive.Textures[previewSelectedItem] != null))
             {
-                this.sprite.Draw2D(this.txdArchive.Textures[previewSelectedItem].TextureImage,new Point(), 0.0f, new Point((10),(10)),Color.White);
+                this.sprite.Draw2D(this.txdArchive.Textures[previewSelectedItem].TextureImage,new Point(), 0.0f, new Point(10, 10),Color.White);
             }
             else if (splash != null)
             {
-                this.sprite.Draw2D(splash, new Point(), 0.0f, new Point((10),(10)), Color.White);
+                this.sprite.Draw2D(splash, new Point(), 0.0f, new Point(10, 10), Color.White);
             }
             this.sprite.End();
         }
@@ -296,8 +296,8 @@ namespace G_IMG
                 this.sortByToolStripMenuItem.Enabled = false;
             }
 
-            int xodeCode = Convert.ToInt32(this.settings.getValue("style"));
-            switch (xodeCode)
+            int styleCode = Convert.ToInt32(this.settings.getValue("style"));
+            switch (styleCode)
             {
                 case 1: blueToolStripMenuItem.Checked = true; this.archivesTabControl.Style = Crownwood.DotNetMagic.Common.VisualStyle.Office2007Blue; break;
                 case 2: silverToolStripMenuItem.Checked = true; this.archivesTabControl.Style = Crownwood.DotNetMagic.Common.VisualStyle.Office2007Silver; break;
