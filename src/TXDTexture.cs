@@ -9,16 +9,16 @@ namespace TXD
         private string textureName;
         private int width;
         private int height;
-        private int bytesPerPixel; // the raster depth in bits, as stored in the file
+        private int bitsPerPixel; // the raster depth in bits, as stored in the file
         private bool usingAlpha;
         private Texture textureImage; // null when no device was given
 
-        internal TXDTexture(string textureName, int width, int height, int bytesPerPixel, bool usingAlpha, Texture textureImage)
+        internal TXDTexture(string textureName, int width, int height, int bitsPerPixel, bool usingAlpha, Texture textureImage)
         {
             this.textureName = textureName;
             this.width = width;
             this.height = height;
-            this.bytesPerPixel = bytesPerPixel;
+            this.bitsPerPixel = bitsPerPixel;
             this.usingAlpha = usingAlpha;
             this.textureImage = textureImage;
         }
@@ -41,11 +41,11 @@ namespace TXD
         }
 
         /// <summary>
-        /// Despite the name this is the depth in bits (8, 16, 32...), shown as "&lt;n&gt;bit".
+        /// The depth in bits (8, 16, 32...), shown as "&lt;n&gt;bit".
         /// </summary>
-        public int BytesPerPixel
+        public int BitsPerPixel
         {
-            get { return bytesPerPixel; }
+            get { return bitsPerPixel; }
         }
 
         public bool UsingAlpha

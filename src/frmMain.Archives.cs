@@ -139,7 +139,7 @@ namespace G_IMG
                     break;
                 }
                 ListViewItem listItem = new ListViewItem(this.txdArchive.Textures[i].TextureName);
-                listItem.SubItems.Add(this.txdArchive.Textures[i].BytesPerPixel.ToString() + "bit");
+                listItem.SubItems.Add(this.txdArchive.Textures[i].BitsPerPixel.ToString() + "bit");
                 listItem.SubItems.Add(this.txdArchive.Textures[i].Width.ToString() + " x " + this.txdArchive.Textures[i].Height.ToString());
                 if (this.txdArchive.Textures[i].UsingAlpha)
                 {
