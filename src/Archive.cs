@@ -90,7 +90,7 @@ namespace G_IMG
             listView.DragOver += new DragEventHandler(parentForm.listView_DragOver);
             listView.DragDrop += new DragEventHandler(parentForm.listView_DragDrop);
             listView.ItemDrag += new ItemDragEventHandler(parentForm.listView_ItemDrag);
-            listView.MouseWheel += new MouseEventHandler(parentForm.archivesMouseDown);
+            listView.MouseWheel += new MouseEventHandler(parentForm.archivesMouseWheel);
 
             if (parentForm.settings.getValue("gridLines") == "true")
             {

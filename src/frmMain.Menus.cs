@@ -832,7 +832,7 @@ namespace G_IMG
         }
 
         // allow mouse wheel to go through archive tabs...
-        public void archivesMouseDown(object sender, MouseEventArgs e)
+        public void archivesMouseWheel(object sender, MouseEventArgs e)
         {
             // Wheel scrolling moves one tab per notch, and the checks below stop it at either end.
             // The index therefore stays between 0 and Length - 1.
