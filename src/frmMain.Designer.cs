@@ -83,7 +83,7 @@ namespace G_IMG {
         private System.Windows.Forms.ToolStripMenuItem lowercaseToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem nameToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem extensionToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem nameToolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem nameExtensionToolStripMenuItem1;
         public System.Windows.Forms.ImageList filesImageList;
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem updateToolStripMenuItem;
@@ -120,7 +120,7 @@ namespace G_IMG {
         private System.Windows.Forms.ToolStripMenuItem nameExtensionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;
         private System.Windows.Forms.ToolStripProgressBar SBProgress;
-        private System.Windows.Forms.ToolStripMenuItem rEnameToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem iPLToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem iDEToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createArchiveToolStripMenuItem;
@@ -151,7 +151,7 @@ namespace G_IMG {
         private System.Windows.Forms.PictureBox renderBox;
         private ExtListView previewListView;
         public System.Windows.Forms.ImageList imageList1;
-        private System.Windows.Forms.ToolStripMenuItem fToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem flaggedToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem flagToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem extractToolStripMenuItem2;
         private System.Windows.Forms.ToolStripMenuItem quickExtractToolStripMenuItem2;
@@ -283,7 +283,7 @@ namespace G_IMG {
             this.lowercaseToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.nameToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.extensionToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.nameToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.nameExtensionToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.filesImageList = new System.Windows.Forms.ImageList(this.components);
             this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.updateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -320,7 +320,7 @@ namespace G_IMG {
             this.nameExtensionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SBProgress = new System.Windows.Forms.ToolStripProgressBar();
-            this.rEnameToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.renameToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.iPLToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iDEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.createArchiveToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -351,7 +351,7 @@ namespace G_IMG {
             this.renderBox = new System.Windows.Forms.PictureBox();
             this.previewListView = new G_IMG.ExtListView();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.fToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.flaggedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.flagToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.extractToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.quickExtractToolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
@@ -774,7 +774,7 @@ namespace G_IMG {
             this.replaceToolStripMenuItem,
             this.moveToEndToolStripMenuItem,
             this.toolStripSeparator3,
-            this.fToolStripMenuItem,
+            this.flaggedToolStripMenuItem,
             this.toolStripSeparator4,
             this.rebuildToolStripMenuItem});
             this.commandsToolStripMenuItem.Name = "commandsToolStripMenuItem";
@@ -834,18 +834,18 @@ namespace G_IMG {
             // 
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             // 
-            // fToolStripMenuItem
+            // flaggedToolStripMenuItem
             // 
-            this.fToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.flaggedToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.extractToolStripMenuItem2,
             this.quickExtractToolStripMenuItem2,
             this.deleteToolStripMenuItem2,
             this.viewToolStripMenuItem2,
             this.toolStripSeparator19,
             this.harvestTexturesToolStripMenuItem});
-            this.fToolStripMenuItem.Image = global::G_IMG.Properties.Resources.flag_red_16x16;
-            this.fToolStripMenuItem.Name = "fToolStripMenuItem";
-            this.fToolStripMenuItem.Text = "F&lagged";
+            this.flaggedToolStripMenuItem.Image = global::G_IMG.Properties.Resources.flag_red_16x16;
+            this.flaggedToolStripMenuItem.Name = "flaggedToolStripMenuItem";
+            this.flaggedToolStripMenuItem.Text = "F&lagged";
             // 
             // extractToolStripMenuItem2
             // 
@@ -1339,7 +1339,7 @@ namespace G_IMG {
             this.moveToEndToolStripMenuItem1,
             this.toolStripSeparator12,
             this.copyNameToolStripMenuItem1,
-            this.rEnameToolStripMenuItem1,
+            this.renameToolStripMenuItem1,
             this.lowercaseToolStripMenuItem1,
             this.toolStripSeparator17,
             this.flagToolStripMenuItem2,
@@ -1404,19 +1404,19 @@ namespace G_IMG {
             this.copyNameToolStripMenuItem1.Text = "&Copy Name";
             this.copyNameToolStripMenuItem1.Click += new System.EventHandler(this.copyNameToolStripMenuItem1_Click);
             // 
-            // rEnameToolStripMenuItem1
+            // renameToolStripMenuItem1
             // 
-            this.rEnameToolStripMenuItem1.Image = global::G_IMG.Properties.Resources.edit_name_16x16;
-            this.rEnameToolStripMenuItem1.Name = "rEnameToolStripMenuItem1";
-            this.rEnameToolStripMenuItem1.Text = "Re&name...";
-            this.rEnameToolStripMenuItem1.Click += new System.EventHandler(this.rEnameToolStripMenuItem1_Click);
+            this.renameToolStripMenuItem1.Image = global::G_IMG.Properties.Resources.edit_name_16x16;
+            this.renameToolStripMenuItem1.Name = "renameToolStripMenuItem1";
+            this.renameToolStripMenuItem1.Text = "Re&name...";
+            this.renameToolStripMenuItem1.Click += new System.EventHandler(this.renameToolStripMenuItem1_Click);
             // 
             // lowercaseToolStripMenuItem1
             // 
             this.lowercaseToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.nameToolStripMenuItem1,
             this.extensionToolStripMenuItem1,
-            this.nameToolStripMenuItem2});
+            this.nameExtensionToolStripMenuItem1});
             this.lowercaseToolStripMenuItem1.Name = "lowercaseToolStripMenuItem1";
             this.lowercaseToolStripMenuItem1.Text = "L&owercase";
             // 
@@ -1432,11 +1432,11 @@ namespace G_IMG {
             this.extensionToolStripMenuItem1.Text = "&Extension";
             this.extensionToolStripMenuItem1.Click += new System.EventHandler(this.extensionToolStripMenuItem1_Click);
             // 
-            // nameToolStripMenuItem2
+            // nameExtensionToolStripMenuItem1
             // 
-            this.nameToolStripMenuItem2.Name = "nameToolStripMenuItem2";
-            this.nameToolStripMenuItem2.Text = "Name &and Extension";
-            this.nameToolStripMenuItem2.Click += new System.EventHandler(this.nameToolStripMenuItem2_Click);
+            this.nameExtensionToolStripMenuItem1.Name = "nameExtensionToolStripMenuItem1";
+            this.nameExtensionToolStripMenuItem1.Text = "Name &and Extension";
+            this.nameExtensionToolStripMenuItem1.Click += new System.EventHandler(this.nameExtensionToolStripMenuItem1_Click);
             // 
             // toolStripSeparator17
             // 

@@ -760,7 +760,7 @@ namespace G_IMG
             copyNames();
         }
 
-        private void rEnameToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void renameToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             renameFiles();
         }
@@ -780,7 +780,7 @@ namespace G_IMG
            lowercaseExtensions();
         }
 
-        private void nameToolStripMenuItem2_Click(object sender, EventArgs e)
+        private void nameExtensionToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             lowercaseAll();
         }

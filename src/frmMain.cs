@@ -365,7 +365,7 @@ namespace G_IMG
             replaceToolStripMenuItem.Text = language.getValue("0034");
             moveToEndToolStripMenuItem.Text = language.getValue("0035");
 
-            fToolStripMenuItem.Text = language.getValue("0166");
+            flaggedToolStripMenuItem.Text = language.getValue("0166");
             extractToolStripMenuItem2.Text = language.getValue("0030");
             quickExtractToolStripMenuItem2.Text = language.getValue("0031");
             deleteToolStripMenuItem2.Text = language.getValue("0032");
@@ -406,11 +406,11 @@ namespace G_IMG
             replaceToolStripMenuItem1.Text = language.getValue("0034");
             moveToEndToolStripMenuItem1.Text = language.getValue("0035");
             copyNameToolStripMenuItem1.Text = language.getValue("0015");
-            rEnameToolStripMenuItem1.Text = language.getValue("0016");
+            renameToolStripMenuItem1.Text = language.getValue("0016");
             lowercaseToolStripMenuItem1.Text = language.getValue("0017");
             nameToolStripMenuItem1.Text = language.getValue("0018");
             extensionToolStripMenuItem1.Text = language.getValue("0019");
-            nameToolStripMenuItem2.Text = language.getValue("0020");
+            nameExtensionToolStripMenuItem1.Text = language.getValue("0020");
 
             toolsToolStripMenuItem1.Text = language.getValue("0003");
             createArchiveToolStripMenuItem1.Text = language.getValue("0038");
