@@ -677,9 +677,9 @@ namespace G_IMG
 
             // In Windows Forms KeyState bit 4 is Shift and bit 8 is Ctrl. Shift asks for a move
             // and Ctrl for a copy, and with no key a move is chosen when it is allowed, else a copy.
-            if ((((e.KeyState & 4) == 4) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)))
+            if ((((e.KeyState & SHIFT) == SHIFT) && ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)))
                 e.Effect = DragDropEffects.Move;
-            else if ((((e.KeyState & 8) == 8) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)))
+            else if ((((e.KeyState & CTRL) == CTRL) && ((e.AllowedEffect & DragDropEffects.Copy) == DragDropEffects.Copy)))
                 e.Effect = DragDropEffects.Copy;
             else if ((e.AllowedEffect & DragDropEffects.Move) == DragDropEffects.Move)
                 e.Effect = DragDropEffects.Move;
