@@ -672,21 +672,21 @@ namespace G_IMG
             {
                 if (viceArchive)
                 {
-                    BinaryWriter writer1 = new BinaryWriter(File.Create(this.saveFileDialog1.FileName));
-                    writer1.Close();
+                    BinaryWriter writer = new BinaryWriter(File.Create(this.saveFileDialog1.FileName));
+                    writer.Close();
                     string dirFile = Path.ChangeExtension(this.saveFileDialog1.FileName, ".dir");
-                    writer1 = new BinaryWriter(File.Create(dirFile));
-                    writer1.Close();
+                    writer = new BinaryWriter(File.Create(dirFile));
+                    writer.Close();
 
                 }
                 else
                 {
-                    BinaryWriter writer2 = new BinaryWriter(File.Create(this.saveFileDialog1.FileName));
+                    BinaryWriter writer = new BinaryWriter(File.Create(this.saveFileDialog1.FileName));
                     long marker = 0x32524556;//"VER2" backwards
-                    writer2.Write(marker);
+                    writer.Write(marker);
                     marker = 0;
-                    writer2.Write(marker);
-                    writer2.Close();
+                    writer.Write(marker);
+                    writer.Close();
                 }
                 imgArchives = this.increaseArchiveArray(imgArchives);
                 imgArchives[imgArchives.Length - 1] = new Archive(saveFileDialog1.FileName, this);
